@@ -1,0 +1,218 @@
+using System;
+using System.Collections;
+using System.Globalization;
+using Microsoft.Win32;
+
+internal class cGet
+{
+    /// <summary>
+    /// Fills every date and time field of cStructure.myDate from the clock. Each call reads the
+    /// clock again, so fields set near midnight or a second boundary can disagree by one unit.
+    /// </summary>
+    public static void DateLocal()
+    {
+        string text_;
+        string text_2;
+        string text_3;
+        GregorianCalendar gregorianCalendar = new GregorianCalendar();
+        int year = gregorianCalendar.GetYear(DateTime.UtcNow);
+        text_ = year.ToString();
+        int month = gregorianCalendar.GetMonth(DateTime.UtcNow);
+        text_2 = month.ToString();
+        int dayOfMonth = gregorianCalendar.GetDayOfMonth(DateTime.UtcNow);
+        text_3 = dayOfMonth.ToString();
+        // Pads day and month to two digits, so "2024/3/5" becomes "2024/03/05" and every date has
+        // the fixed form yyyy/MM/dd.
+        if (text_3.Length != 2)
+        {
+            text_3 = "0" + text_3;
+        }
+        if (text_2.Length != 2)
+        {
+            text_2 = "0" + text_2;
+        }
+        // DateU is taken from UTC and DateG from local time, so the two can differ by a day near
+        // midnight.
+        cStructure.myDate.DateU = text_ + "/" + text_2 + "/" + text_3;
+        int year2 = gregorianCalendar.GetYear(DateTime.Now);
+        text_ = year2.ToString();
+        int month2 = gregorianCalendar.GetMonth(DateTime.Now);
+        text_2 = month2.ToString();
+        int dayOfMonth2 = gregorianCalendar.GetDayOfMonth(DateTime.Now);
+        text_3 = dayOfMonth2.ToString();
+        if (text_3.Length != 2)
+        {
+            text_3 = "0" + text_3;
+        }
+        if (text_2.Length != 2)
+        {
+            text_2 = "0" + text_2;
+        }
+        cStructure.myDate.DateG = text_ + "/" + text_2 + "/" + text_3;
+        // The Hijri date uses local time, like DateG, not UTC.
+        UmAlQuraCalendar umAlQuraCalendar = new UmAlQuraCalendar();
+        int year3 = umAlQuraCalendar.GetYear(DateTime.Now);
+        text_ = year3.ToString();
+        int month3 = umAlQuraCalendar.GetMonth(DateTime.Now);
+        text_2 = month3.ToString();
+        int dayOfMonth3 = umAlQuraCalendar.GetDayOfMonth(DateTime.Now);
+        text_3 = dayOfMonth3.ToString();
+        if (text_3.Length != 2)
+        {
+            text_3 = "0" + text_3;
+        }
+        if (text_2.Length != 2)
+        {
+            text_2 = "0" + text_2;
+        }
+        cStructure.myDate.DateH = text_ + "/" + text_2 + "/" + text_3;
+        cStructure.myDate.TimeU = string.Format("{0:HH:mm:ss}", DateTime.UtcNow);
+        // "t" gives only the first character of the current culture's AM/PM designator.
+        cStructure.myDate.TimeLong = string.Format("{0:hh:mm:ss t}", DateTime.Now);
+        cStructure.myDate.TimeLong24 = string.Format("{0:HH:mm:ss}", DateTime.Now);
+        cStructure.myDate.TimeShort = string.Format("{0:HH:mm}", DateTime.Now);
+    }
+
+    public static void DateNow(bool UmAlQuraCalendar)
+    {
+        // Refreshes all date fields first, so Date always matches the current clock.
+        cGet.DateLocal();
+        if (UmAlQuraCalendar)
+        {
+            cStructure.myDate.Date = cStructure.myDate.DateH;
+            // Takes the first four characters as the year, which relies on the padded yyyy/MM/dd
+            // form and a four-digit year.
+            cStructure.myDate.DateYear = int.Parse(cStructure.myDate.Date.Substring(0, 4));
+            return;
+        }
+        cStructure.myDate.Date = cStructure.myDate.DateG;
+        cStructure.myDate.DateYear = int.Parse(cStructure.myDate.Date.Substring(0, 4));
+    }
+
+    /// <summary>
+    /// Writes or reads one of six named settings under the current user's key. Any other name
+    /// leaves value untouched and returns it as given.
+    /// </summary>
+    public static string Reg(bool add, string nName, string value)
+    {
+        string subKey = "HKEY_CURRENT_USER\\Software\\Velvevia\\Report Maker 2.0";
+        if (add)
+        {
+            if (nName == "LastFileRemember")
+            {
+                Registry.SetValue(subKey, "LastFileRemember", value, RegistryValueKind.DWord);
+            }
+            if (nName == "LastFileRememberPath")
+            {
+                Registry.SetValue(subKey, "LastFileRememberPath", value, RegistryValueKind.String);
+            }
+            if (nName == "ChangePrint")
+            {
+                Registry.SetValue(subKey, "ChangePrint", value, RegistryValueKind.DWord);
+            }
+            if (nName == "AddTableToPrint")
+            {
+                Registry.SetValue(subKey, "AddTableToPrint", value, RegistryValueKind.DWord);
+            }
+            if (nName == "PrintZoomPortrait")
+            {
+                Registry.SetValue(subKey, "PrintZoomPortrait", value, RegistryValueKind.DWord);
+            }
+            if (nName == "PrintZoomLandscape")
+            {
+                Registry.SetValue(subKey, "PrintZoomLandscape", value, RegistryValueKind.DWord);
+            }
+        }
+        else
+        {
+            if (nName == "LastFileRemember")
+            {
+                // Convert.ToString returns an empty string when the value comes back null.
+                value = Convert.ToString(Registry.GetValue(subKey, "LastFileRemember", RegistryValueKind.DWord));
+            }
+            if (nName == "LastFileRememberPath")
+            {
+                value = Convert.ToString(Registry.GetValue(subKey, "LastFileRememberPath", RegistryValueKind.String));
+            }
+            if (nName == "ChangePrint")
+            {
+                value = Convert.ToString(Registry.GetValue(subKey, "ChangePrint", RegistryValueKind.DWord));
+            }
+            if (nName == "AddTableToPrint")
+            {
+                value = Convert.ToString(Registry.GetValue(subKey, "AddTableToPrint", RegistryValueKind.DWord));
+            }
+            if (nName == "PrintZoomPortrait")
+            {
+                value = Convert.ToString(Registry.GetValue(subKey, "PrintZoomPortrait", RegistryValueKind.DWord));
+            }
+            if (nName == "PrintZoomLandscape")
+            {
+                value = Convert.ToString(Registry.GetValue(subKey, "PrintZoomLandscape", RegistryValueKind.DWord));
+            }
+        }
+        return value;
+    }
+
+    public static string Reg_LastDocuments(bool add, string _path, bool del = false, bool delAll = false)
+    {
+        string subKey = "HKEY_CURRENT_USER\\Software\\Velvevia\\Report Maker 2.0\\LastDocuments";
+        string result = "";
+        // Deletion takes priority over add. Any failure, such as a missing key or value, is
+        // swallowed and "" is returned.
+        if (del)
+        {
+            try
+            {
+                if (delAll)
+                {
+                    Registry.CurrentUser.OpenSubKey("Software\\Velvevia\\Report Maker 2.0", true).DeleteSubKey("LastDocuments");
+                }
+                else
+                {
+                    Registry.CurrentUser.OpenSubKey("Software\\Velvevia\\Report Maker 2.0\\LastDocuments", true).DeleteValue(_path);
+                }
+                return result;
+            }
+            catch
+            {
+                return result;
+            }
+        }
+        if (add)
+        {
+            // The value name is the file name after the last backslash. Two files with the same
+            // name in different folders therefore share one entry, and the later one overwrites
+            // the earlier. A path without a backslash is used whole.
+            Registry.SetValue(subKey, _path.Substring(_path.LastIndexOf("\\") + 1), _path, RegistryValueKind.String);
+            return result;
+        }
+        // Reads by value name, so _path here must be the file name stored by the add branch, not
+        // the full path.
+        return Convert.ToString(Registry.GetValue(subKey, _path, RegistryValueKind.String));
+    }
+
+    /// <summary>
+    /// Returns the stored value names (file names), not their full paths.
+    /// </summary>
+    public static ArrayList Reg_LastDocuments_list()
+    {
+        string name = "software\\Velvevia\\Report Maker 2.0\\LastDocuments";
+        ArrayList arrayList = new ArrayList();
+        try
+        {
+            RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(name, true);
+            foreach (string item in registryKey.GetValueNames())
+            {
+                arrayList.Add(item);
+            }
+        }
+        catch
+        {
+            // When the key does not exist, OpenSubKey returns null, the loop throws, and the key
+            // is created. An empty list is returned in that case.
+            Registry.CurrentUser.CreateSubKey(name);
+        }
+        return arrayList;
+    }
+}

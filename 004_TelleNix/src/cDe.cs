@@ -1,0 +1,699 @@
+using System;
+using System.IO;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Runtime.InteropServices;
+using Microsoft.Win32;
+
+namespace TelleNix
+{
+	class cDe
+	{
+        public bool Lo;
+        public Image AppLogo;
+        public Icon AppIcon;
+
+        public bool all;
+
+        void lov(int x,int a,int b,int c,string d)
+        {
+            zc(print(tw.com.Substring(9,3)+d,x,a,b,c),false);
+        }
+        void lovf(int x,int a,int b,int c,string d)
+        {
+            zcf(print(tw.com.Substring(9,4)+d,x,a,b,c),false);
+        }
+        /// <summary>
+        /// Fills tw.pr from the record layout that sets LK. The record must have exactly
+        /// tw.num[144] fields. Any parse or index failure returns false with Lo false, but fields
+        /// assigned before the failure stay in tw.pr.
+        /// </summary>
+        bool zc(string[] v,bool sm)
+        {
+            tw.pr.LK=true;
+            bool a=false;
+			Lo=false;
+            if(v!=null && v.Length==tw.num[144])
+            {
+                try{
+                tw.pr.PID=int.Parse(v[0]);
+                tw.pr.PN=v[1];
+                tw.pr.PFolder=v[2];
+                tw.pr.RTitle=v[3];
+                tw.pr.NameEN=v[4];
+                tw.pr.NameAR=v[5];
+                tw.pr.RSF=v[61];
+                tw.pr.RLFN=v[63];
+                tw.pr.FA=v[64];
+                tw.pr.Company=v[6];
+                tw.pr.SMenu=v[203];
+                tw.pr.Description=v[204];
+                if(v[7]=="1")
+                    tw.pr.PlatformTarget32=true;
+                else
+                    tw.pr.PlatformTarget32=false;
+                tw.pr.Ver=v[201];
+                tw.pr.Size=v[200];
+                tw.pr.RLID=0;
+                tw.pr.RSC=v[0];
+                tw.pr.RSCP=v[0];
+                tw.pr.l=v[40];
+                tw.pr.s=new string[2];
+                tw.pr.s[0]=v[8];
+                tw.pr.s[1]=v[9];
+                tw.pr.c=new string[9];
+                tw.pr.c[0]=v[20];
+                tw.pr.c[1]=v[21];
+                tw.pr.c[2]=v[22];
+                tw.pr.c[3]=v[23];
+                tw.pr.c[4]=v[24];
+                tw.pr.c[5]=v[25];
+                tw.pr.c[6]=v[26];
+                tw.pr.c[7]=v[27];
+                tw.pr.c[8]=v[28];
+                tw.pr.r=new string[5];
+                tw.pr.r[0]=v[207];
+                tw.pr.r[1]=v[208];
+                tw.pr.r[2]=v[209];
+                tw.pr.r[3]=v[210];
+                tw.pr.r[4]=v[211];
+                tw.pr.m=v[212];
+                // v[60] holds "count" or "count.hc". The count gives how many h and hv entries
+                // follow.
+                string[] l=v[60].Split('.');
+                if(l.Length==2)
+                {
+                    tw.pr.hc=int.Parse(l[1]);
+                }
+                int lc=int.Parse(l[0]);
+                tw.pr.h=new string[lc];
+                tw.pr.hv=new string[lc];
+                for(int i=0;i<lc;i++)
+                {
+                    tw.pr.h[i  ]=v[i+61];
+                    // Each hv entry sits 20 slots after its h entry, so the two lists share one
+                    // indexed block.
+                    tw.pr.hv[i]=v[i+61+20];
+                }
+                // v[160] holds the count of e entries, which follow it directly. v[180] does the
+                // same for f below. Each count plus its base index must stay inside the record.
+                int vv=int.Parse(v[180-20]);
+                tw.pr.e=new string[vv];
+                for( int i=0;i<vv;i++)
+                    tw.pr.e[i]=v[180-20+1+i];
+                int sr=int.Parse(v[200-20]);
+                tw.pr.f=new string[sr];
+                for( int i=0;i<sr;i++)
+                    tw.pr.f[i]=v[200-20+1+i];
+                a=true;
+                Lo=true;
+                }catch(Exception)
+                {
+                
+                }
+
+            }
+            return a;
+        }
+        /// <summary>
+        /// Shorter layout with exactly tw.num[143] fields. It has no e list, and f is always left
+        /// empty.
+        /// </summary>
+        bool zcf(string[] v,bool sm)
+        {
+            tw.pr.LK=false;
+            bool a=false;
+			Lo=false;
+            if(v!=null && v.Length==tw.num[143])
+            {
+                try{
+                tw.pr.PID=int.Parse(v[0]);
+                tw.pr.PN=v[1];
+                tw.pr.PFolder=v[2];
+                tw.pr.RTitle=v[3];
+                tw.pr.NameEN=v[4];
+                tw.pr.NameAR=v[5];
+                tw.pr.RSF=v[31];
+                tw.pr.Company=v[6];
+                tw.pr.SMenu=v[103];
+                tw.pr.Description=v[104];
+                if(v[7]=="1")
+                    tw.pr.PlatformTarget32=true;
+                else
+                    tw.pr.PlatformTarget32=false;
+                tw.pr.Ver=v[101];
+                tw.pr.Size=v[100];
+                tw.pr.RLID=0;
+                tw.pr.RSC=v[0];
+                tw.pr.RSCP=v[0];
+                tw.pr.l=v[20];
+                tw.pr.s=new string[2];
+                tw.pr.s[0]=v[8];
+                tw.pr.s[1]=v[9];
+                tw.pr.c=new string[9];
+                tw.pr.c[0]=v[11];
+                tw.pr.c[1]=v[12];
+                tw.pr.c[2]=v[13];
+                tw.pr.c[3]=v[14];
+                tw.pr.c[4]=v[15];
+                tw.pr.c[5]=v[16];
+                tw.pr.c[6]=v[17];
+                tw.pr.c[7]=v[18];
+                tw.pr.c[8]=v[19];
+                tw.pr.r=new string[5];
+                tw.pr.r[0]=v[107];
+                tw.pr.r[1]=v[108];
+                tw.pr.r[2]=v[109];
+                tw.pr.r[3]=v[110];
+                tw.pr.r[4]=v[111];
+                tw.pr.m=v[112];
+                string[] l=v[30].Split('.');
+                if(l.Length==2)
+                {
+                    tw.pr.hc=int.Parse(l[1]);
+                }
+                int lc=int.Parse(l[0]);
+                tw.pr.h=new string[lc];
+                tw.pr.hv=new string[lc];
+                for(int i=0;i<lc;i++)
+                {
+                    tw.pr.h[i  ]=v[i+31];
+                    tw.pr.hv[i]=v[i+31+20];
+                }
+                // An empty array rather than null, so code that reads f can take its Length
+                // without a check.
+                tw.pr.f=new string[0];
+                a=true;
+                }catch(Exception)
+                {
+                
+                }
+
+            }
+            return a;
+        }
+        string[] print(string MP,int x,int z,int w,int d)
+        {
+            string[] c;
+            string v=get(MP,x,z,w);
+            try{
+            string n0=v.Substring(0,3);
+            // The payload starts with a three-digit hex length. For example, "00C" means the next
+            // 12 characters are the body and anything after them is ignored.
+            int c2=int.Parse(n0,System.Globalization.NumberStyles.HexNumber);
+            string v2=v.Substring(3,c2);
+            c=new string[d];
+            // The body begins with d two-digit hex field lengths, so the first field starts at
+            // offset d*2. For example, with d=3 and fields "ab", "cde", "5", the body is
+            // "020301abcde5".
+            c2=(d*2);
+            for(int i=0;i<d;i++)
+            {
+                string n02=v2.Substring(i*2,2);
+                int c3=int.Parse(n02,System.Globalization.NumberStyles.HexNumber);
+                c[i]=v2.Substring(c2,c3);
+                c2+=c3;
+            }
+            int h=0;
+            for(int i=0;i<d-1;i++)
+                h+=c[i].Length;
+            // The last field must be the decimal sum of the lengths of all the other fields. In
+            // the example above, 2+3 equals "5". A mismatch, or any parse or substring failure,
+            // returns null, and callers treat null as no data.
+            if(h!=int.Parse(c[d-1]))c=null;
+            }catch{
+            c=null;
+            }
+            return c;
+        }
+        /// <summary>
+        /// Reads a fixed byte header and then c characters from a file under the startup folder.
+        /// The header must equal the first tw.num[146] entries of tw.num, otherwise the result is
+        /// null. A missing file or a read error returns an empty string, which print then rejects.
+        /// </summary>
+        string get(string th,int a,int b,int c)
+        {
+            string v="";
+            if(Application.ProductName=="VelteNo")
+                th=Application.StartupPath+"\\Velvevia\\"+th;
+            else
+                th=Application.StartupPath+"\\"+th;
+            FileInfo fi=new FileInfo(th);
+            if(fi.Exists)
+            
+            {
+                try{
+            FileStream str=new FileStream(th,FileMode.Open,FileAccess.Read);
+            BinaryReader lst=new BinaryReader(str);
+            byte[] buf= f(tw.num[146],tw.num,0);
+            byte[] b1=new byte[buf.Length];
+            char[] m= new char[c];
+            lst.Read(b1,0,buf.Length);
+            lst.Read(m,0,c);
+            char[] M=(char[])m.Clone();
+            // Only the first a characters of the strided result are kept, so a must not exceed the
+            // TL passed to fa.
+            char[] m2=(char[])fa(M,a,b,c).Clone();
+            for(int i=0;i<a;i++)
+                //Extract                        
+                {
+                v+=m2[i];
+            }
+            lst.Close();
+            str.Close();
+            if(!Equality(b1,buf)){
+                    return null;}
+            }catch{
+            
+            }}
+            return v;
+        }
+        /// <summary>
+        /// Copies b[c+i] into a[i] for i from c up to n-1. With c=0 this is simply the first n
+        /// entries of b. Convert.ToByte throws if an entry is outside 0..255.
+        /// </summary>
+        byte[] f(int n,int[] b,int c)
+        {
+            byte[] a=new byte[n];
+            for(int i=c;i<n;i++)
+            {
+                a[i]=System.Convert.ToByte(b[c+i]);
+            }
+            return a;
+        }
+        /// <summary>
+        /// Returns true only when both arrays have the same length and equal bytes. Two empty
+        /// arrays compare equal.
+        /// </summary>
+        Boolean Equality(byte[] a1, byte[] b1) 
+        {
+                Boolean b = false ;
+                if (a1.Length == b1.Length) 
+                {
+                    int a=0;
+                    while((a < a1.Length ) && (a1[a] == b1[a]))
+                        a++;
+                    if (a == a1.Length) 
+                        b = true;
+                }
+                return b;
+            }
+        /// <summary>
+        /// Reads a second record named by RSF. It is accepted only when its field 2 matches
+        /// PFolder. In that case fields 3 and 4 replace the registry key names RSC and RSCP that
+        /// were defaulted to the product ID. Any failure keeps those defaults and returns false.
+        /// </summary>
+        bool m(int a)
+        {
+            try{
+            string TH=tw.pr.RSF;
+            tw.pr.oiu=print(TH,tw.num[151],tw.num[136],tw.num[155],tw.num[145]);
+            }catch{
+            }
+            if(tw.pr.oiu!=null)
+            {
+            if(tw.pr.PFolder==tw.pr.oiu[2])
+            {
+                tw.pr.RSC=tw.pr.oiu[3];
+                tw.pr.RSCP=tw.pr.oiu[4];
+                return true;
+            }else
+            {
+                return false;
+            }
+            }else
+            {
+                return false;
+            }
+        }
+        /// <summary>
+        /// The file holds the same byte header as get, then one ImageMain_Structure, then fileCount
+        /// Image_Structure entries. A null image array is the only failure signal. It is returned
+        /// when reading fails or when the name is not "RPL", the version is not 1, or the product
+        /// ID and English name differ from fix.
+        /// </summary>
+        tw.ImageList_Structure rpp(string MyPath,string[] fix)
+        {
+            tw.ImageList_Structure im= new tw.ImageList_Structure();
+            try{
+            tw.ImageMain_Structure im2;
+            tw.Image_Structure[] im3=new tw.Image_Structure[100];
+            int ImageMain_Struct_Size=Marshal.SizeOf(typeof(tw.ImageMain_Structure));
+            int Image_Struct_Size=Marshal.SizeOf(typeof(tw.Image_Structure));
+            try{
+            FileStream str=new FileStream(MyPath,FileMode.Open,FileAccess.Read);
+            BinaryReader lst=new BinaryReader(str);
+            byte[] buf= f(tw.num[146],tw.num,0);
+            byte[] b1=new byte[buf.Length];
+            lst.Read(b1,0,buf.Length);
+            
+            byte[] b0=new byte[ImageMain_Struct_Size];
+            lst.Read(b0,0,b0.Length);
+
+            GCHandle handle=GCHandle.Alloc(b0,GCHandleType.Pinned);
+            im2=(tw.ImageMain_Structure)Marshal.PtrToStructure(handle.AddrOfPinnedObject(),
+                typeof(tw.ImageMain_Structure));
+            im.ProductName=im2.ProductName;
+            im.ProductID=im2.ProductID;
+            im.fileCount=im2.fileCount;
+            im.Name=im2.Name;
+            im.CreateDate=im2.CreateDate;
+            im.Version=im2.Version;
+            im.image=new tw.Image_Structure[im.fileCount];
+            int m;
+            b0=new byte[Image_Struct_Size];
+            for( m=0;m<im.fileCount;m++)
+            {
+                lst.Read(b0,0,b0.Length);
+                GCHandle handle2=GCHandle.Alloc(b0,GCHandleType.Pinned);
+                im.image[m]=(tw.Image_Structure)Marshal.PtrToStructure(handle2.AddrOfPinnedObject(),
+                    typeof(tw.Image_Structure));
+                // Fixed-size marshalled strings are padded with NULs, which must be stripped
+                // before names are compared.
+                im.image[m].Name=im.image[m].Name.Replace("\0","");
+                im.image[m].Type=im.image[m].Type.Replace("\0","");
+            }
+            lst.Close();
+            str.Close();
+            }catch(Exception)
+            {
+                im.image=null;
+            }
+            if(im.Name!="RPL"||im.Version!=1||im.ProductID!=int.Parse(fix[0])||im.ProductName!=fix[1])
+            {
+                im.image=null;
+            }
+            }catch
+            {
+                im.image=null;
+            }
+            return im;
+        }
+        Image getImage(string nName)
+        {
+            Image t=null;
+            // Requires tw.pr.h to have at least two entries. Nothing catches an out-of-range index
+            // or open failure here.
+            string MyPath=Application.StartupPath+"\\"+tw.pr.h[1];
+            string[] fix=new string[2];
+            fix[0]=tw.pr.PID.ToString();
+            fix[1]=tw.pr.NameEN;
+            tw.ImageList_Structure im=rpp(MyPath,fix);
+            if(im.image!=null)
+            {
+                
+            if(im.fileCount>0)
+            {
+            FileStream str=new FileStream(MyPath,FileMode.Open,FileAccess.Read);
+            BinaryReader lst=new BinaryReader(str);
+            int ImageMain_Struct_Size=Marshal.SizeOf(typeof(tw.ImageMain_Structure));
+            int Image_Struct_Size=Marshal.SizeOf(typeof(tw.Image_Structure));
+
+            // Skips a 128-byte area, the main structure and a table sized for 100 entries,
+            // whatever fileCount is. Image data begins after this fixed area.
+            byte[] b=new byte[128+ImageMain_Struct_Size+Image_Struct_Size*100];
+            lst.Read(b,0,b.Length);
+            
+            // Images are stored back to back in table order. Every entry must be read, even when
+            // it does not match, to reach the next one. If several names match, the last one wins.
+            for(int i=0;i<im.fileCount;i++)
+            {
+                byte[] b1=new byte[im.image[i].Length];
+                lst.Read(b1,0,b1.Length);
+                if(im.image[i].Name==nName)
+                {
+                    MemoryStream mst=new MemoryStream(b1);
+                    t=Image.FromStream(mst);
+                }
+            }
+            lst.Close();
+            str.Close();
+            }
+            }
+            return t;
+        }
+        /// <summary>
+        /// Returns an empty stream when the name is absent. The Icon constructor then throws, and
+        /// the caller catches that.
+        /// </summary>
+        MemoryStream getIcon(string nName)
+        {
+            MemoryStream t=new MemoryStream();
+            string MyPath=Application.StartupPath+"\\"+tw.pr.h[1];
+            string[] fix=new string[2];
+            fix[0]=tw.pr.PID.ToString();
+            fix[1]=tw.pr.NameEN;
+            tw.ImageList_Structure im=rpp(MyPath,fix);
+            if(im.image!=null)
+            {
+            if(im.fileCount>0)
+            {
+            FileStream str=new FileStream(MyPath,FileMode.Open,FileAccess.Read);
+            BinaryReader lst=new BinaryReader(str);
+            int ImageMain_Struct_Size=Marshal.SizeOf(typeof(tw.ImageMain_Structure));
+            int Image_Struct_Size=Marshal.SizeOf(typeof(tw.Image_Structure));
+
+            byte[] b=new byte[128+ImageMain_Struct_Size+Image_Struct_Size*100];
+            lst.Read(b,0,b.Length);
+            
+            for(int i=0;i<im.fileCount;i++)
+            {
+                byte[] b1=new byte[im.image[i].Length];
+                lst.Read(b1,0,b1.Length);
+                if(im.image[i].Name==nName)
+                {
+                    t=new MemoryStream(b1);
+                }
+            }
+            lst.Close();
+            str.Close();
+            }
+            }
+            return t;
+        }
+		/// <summary>
+		/// zee selects which record layout is loaded. Lo ends up as the result of m, not of the
+		/// record load.
+		/// </summary>
+		public cDe(int a,bool zee)
+		{
+			Lo=false;
+            if(zee)
+            {
+			lov(tw.num[151],tw.num[8+a],tw.num[27+a],tw.num[16+a],tw.com.Substring(24,4));
+			Lo=m(a);
+			AppLogo=getImage("SetupIcon");
+            try{
+			AppIcon=new Icon(getIcon("IconMain"));
+            }catch{}
+            }else
+            {
+			lovf(tw.num[151],tw.num[8+a],tw.num[27+a],tw.num[15+a],tw.com.Substring(24,4));
+			Lo=m(a);
+			AppLogo=getImage("SetupIcon");
+            try{
+			AppIcon=new Icon(getIcon("IconMain"));
+            }catch{}
+            }
+		}
+
+        /// <summary>
+        /// all becomes true only when neither uninstall key exists under HKEY_CURRENT_USER. The out
+        /// value of each search reports the current-user key, and the return value is not used. The
+        /// removal steps then run with errors suppressed.
+        /// </summary>
+        public void cDa()
+        {
+            bool CurrentUser_All= false;
+            bool LocalMachine_x64_32=false;
+            string SubKeySearch1 = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\" + tw.pr.Company + " " + tw.pr.PFolder;
+            SearchSubKeys_LocalMachine(SubKeySearch1, out CurrentUser_All);
+
+            SubKeySearch1 = "SOFTWARE\\WOW6432Node\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\" + tw.pr.Company + " " + tw.pr.PFolder;
+            SearchSubKeys_LocalMachine(SubKeySearch1, out LocalMachine_x64_32);
+            
+        do{
+        if(CurrentUser_All||LocalMachine_x64_32)
+        {
+            all=false;
+        }else
+        {
+            all=true;
+        }
+        }while(false);
+
+        cDt(false);
+        cDx(false);
+        }
+        /// <summary>
+        /// OpenSubKey returns null when a key is missing, so the property access throws. Reaching
+        /// the assignment therefore proves that the key exists.
+        /// </summary>
+        bool SearchSubKeys_LocalMachine(string searchKey, out bool CurrentUser)
+        {
+            bool return1 = false;
+            CurrentUser=false;
+            RegistryKey subkey = Registry.LocalMachine.OpenSubKey(searchKey, false);
+            try
+            {
+                int val = subkey.GetValueNames().Length;
+                int sval = subkey.GetSubKeyNames().Length;
+                return1 = true;
+            }
+            catch { };
+                    
+            subkey = Registry.CurrentUser.OpenSubKey(searchKey, false);
+            try
+            {
+                int val = subkey.GetValueNames().Length;
+                int sval = subkey.GetSubKeyNames().Length;
+                CurrentUser = true;
+            }
+            catch { };
+            return return1;
+        }
+        /// <summary>
+        /// With all set, removes the shortcuts under the system drive's shared Start Menu and
+        /// public Desktop. Otherwise removes the user's desktop shortcut and the whole per-user
+        /// Start Menu folder named SMenu. Each step fails on its own without stopping the next.
+        /// </summary>
+        void cDt(bool sm)
+        {
+            // Start Menu and Desktop
+            string DesktopPath = "";
+            string SynfigPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+                SynfigPath = SynfigPath.Substring(0, SynfigPath.LastIndexOf(":"));
+            if(all)
+            {
+                try{
+                DesktopPath = Path.GetPathRoot(System.Environment.SystemDirectory)+"ProgramData\\Microsoft\\Windows\\Start Menu\\Programs\\"+tw.pr.SMenu+"\\"+tw.pr.NameEN+".lnk";
+                if (File.Exists(DesktopPath))
+                    System.IO.File.Delete(DesktopPath);
+                }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
+                try{
+                DesktopPath = Path.GetPathRoot(System.Environment.SystemDirectory)+"Users\\Public\\Desktop\\"+tw.pr.NameEN+".lnk";
+                if (File.Exists(DesktopPath))
+                    System.IO.File.Delete(DesktopPath);
+                }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
+            }else
+            {
+                try{
+                DesktopPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop)+"\\"+tw.pr.NameEN+".lnk";
+                if (File.Exists(DesktopPath))
+                    System.IO.File.Delete(DesktopPath);
+                }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
+                try{
+                DesktopPath = Environment.GetFolderPath(Environment.SpecialFolder.Programs)+"\\"+tw.pr.SMenu;
+                if (Directory.Exists(DesktopPath))
+                    Directory.Delete(DesktopPath,true);
+                }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
+            }
+
+        }
+        void cDx(bool sm)
+        {
+            string SynfigPath=System.Environment.SystemDirectory+"\\tufsys\\"+tw.pr.Company+"\\"+tw.pr.PFolder;
+            string WSynfigPath="\\"+tw.pr.Company+"\\" + tw.pr.PFolder;
+            string SubKeyUninstall1 = "";
+            RegistryKey mykey;
+            // Files
+            try{
+                // Recursively deletes the folder that holds the running executable.
+                SynfigPath = Directory.GetParent(Application.ExecutablePath).FullName;
+                if (Directory.Exists(SynfigPath))
+                    Directory.Delete(SynfigPath,true);
+            }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
+            // Files 2
+            try{
+                SynfigPath = Application.StartupPath;
+                if (File.Exists(SynfigPath))
+                    Directory.Delete(SynfigPath);
+            }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
+            // DataReg
+
+            SubKeyUninstall1 = "software\\"+tw.pr.Company;
+            mykey = Registry.CurrentUser.OpenSubKey(SubKeyUninstall1, true);
+            try
+            {
+                mykey.DeleteSubKeyTree(tw.pr.RTitle);
+                mykey.Close();
+            }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
+            // All-users mode clears RSCP\RSC in both the native and WOW6432Node views of
+            // HKEY_LOCAL_MACHINE. Per-user mode clears it only under the current user.
+            if(all)
+            {
+                try
+                {
+                    mykey = Registry.LocalMachine.OpenSubKey("software\\"+tw.pr.RSCP, true);
+                    mykey.DeleteSubKeyTree(tw.pr.RSC);
+                    mykey.Close();
+                }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
+                try
+                {
+            mykey = Registry.LocalMachine.OpenSubKey("software\\WOW6432Node\\"+tw.pr.RSCP, true);
+            mykey.DeleteSubKeyTree(tw.pr.RSC);
+            mykey.Close();
+                }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
+            }else
+            {
+                try
+                {
+            mykey = Registry.CurrentUser.OpenSubKey("software\\"+tw.pr.RSCP, true);
+            mykey.DeleteSubKeyTree(tw.pr.RSC);
+            mykey.Close();
+                }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
+            
+            }
+// Remove Header
+            if(all)
+            {
+                try{
+            SubKeyUninstall1 = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\";
+            mykey = Registry.LocalMachine.OpenSubKey(SubKeyUninstall1, true);
+            mykey.DeleteSubKeyTree(tw.pr.Company+" "+tw.pr.PFolder);
+            mykey.Close();
+                }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
+                try
+                {
+            SubKeyUninstall1 = "SOFTWARE\\WOW6432Node\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\";
+            mykey = Registry.LocalMachine.OpenSubKey(SubKeyUninstall1, true);
+            mykey.DeleteSubKeyTree(tw.pr.Company+" "+tw.pr.PFolder);
+            mykey.Close();
+                }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
+            }else
+            {
+                try{
+            SubKeyUninstall1 = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\";
+            mykey = Registry.CurrentUser.OpenSubKey(SubKeyUninstall1, true);
+            mykey.DeleteSubKeyTree(tw.pr.Company+" "+tw.pr.PFolder);
+            mykey.Close();
+                }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
+            }
+        }
+        /// <summary>
+        /// Builds a TL-character string from every CL-th character of M, reading no further than
+        /// index MCL. For example, TL=3 and CL=2 take M[0], M[2] and M[4]. M must have more than
+        /// MCL characters unless TL stops the loop first.
+        /// </summary>
+        char[] fa(char[] M,int TL,int CL,int MCL)
+        {
+            char[] t;
+            char[] NUL= new char[1];
+            t=M;
+            int i;
+            int cc=0;
+            NUL=new char[TL];
+            cc=0;
+            for(i=0;i<=MCL;i+=CL)
+            {
+                //Extract                        
+                if(cc>=TL)
+                    break;
+                NUL[cc]=t[i];
+                cc++;
+            }
+            return NUL;
+        }
+	}
+}
