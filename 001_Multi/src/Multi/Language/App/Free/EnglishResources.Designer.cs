@@ -28,7 +28,7 @@ namespace Multi.Language.App.Free {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Multi.Language.App.Free.en", typeof(EnglishResources).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("daltario.Multi.Language.App.Free.en", typeof(EnglishResources).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;
