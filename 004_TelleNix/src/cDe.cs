@@ -563,7 +563,8 @@ namespace TelleNix
             // Start Menu and Desktop
             string DesktopPath = "";
             string SynfigPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-                SynfigPath = SynfigPath.Substring(0, SynfigPath.LastIndexOf(":"));
+                // Mono's CommonApplicationData ("/usr/share") has no drive colon to cut at.
+                SynfigPath = SynfigPath.Substring(0, System.Math.Max(0, SynfigPath.LastIndexOf(":")));
             if(all)
             {
                 try{

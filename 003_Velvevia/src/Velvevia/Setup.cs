@@ -55,6 +55,7 @@ namespace Velvevia
                     bool jfMyCodeOpen = Convert.ToBoolean(P3);
                     r = jf(P2, jfMyCodeOpen);
                     break;
+                case "kamal":
                 case "faisl":
                     //P7 =M
                     //P2 =TL
