@@ -15,18 +15,9 @@ public static class PackagingTool
     /// <summary>PackagingTool.exe product.txt setupFolder [Uninstall.exe]</summary>
     public static void Main(string[] args)
     {
-        var fields = ReadFields(args[0]);
-        string[] v = Fields(fields, "", tw.num[144]);
-        string[] rsf = Fields(fields, "rsf.", tw.num[145]);
-        string package = Path.Combine(args[1], "Velvevia");
+        string[] v = WritePackage(args[0], Path.Combine(args[1], "Velvevia"));
         string company = Path.Combine(args[1], v[6]);
-        foreach (string folder in new[] { package, company })
-        {
-            Directory.CreateDirectory(folder);
-            WriteDescriptor(Path.Combine(folder, tw.com.Substring(9, 3) + tw.com.Substring(24, 4)), v);
-            WriteDescriptor(Path.Combine(folder, v[61]), rsf);
-            WriteImagePack(Path.Combine(folder, v[62]), int.Parse(v[0]), v[4]);
-        }
+        WritePackage(args[0], company);
         File.WriteAllText(Path.Combine(company, v[1] + ".exe"), "Stand-in for the program of " + v[4] + " " + v[201] + "\n");
         if (args.Length > 2)
         {
@@ -36,6 +27,19 @@ public static class PackagingTool
             }
         }
         Console.WriteLine("package for " + v[4] + " " + v[201] + " written to " + args[1]);
+    }
+
+    /// <summary>Writes the long descriptor, the RSF file (h[0]) and the image pack (h[1]) of
+    /// the product file into folder; returns the descriptor's fields.</summary>
+    public static string[] WritePackage(string productFile, string folder)
+    {
+        var fields = ReadFields(productFile);
+        string[] v = Fields(fields, "", tw.num[144]);
+        Directory.CreateDirectory(folder);
+        WriteDescriptor(Path.Combine(folder, tw.com.Substring(9, 3) + tw.com.Substring(24, 4)), v);
+        WriteDescriptor(Path.Combine(folder, v[61]), Fields(fields, "rsf.", tw.num[145]));
+        WriteImagePack(Path.Combine(folder, v[62]), int.Parse(v[0]), v[4]);
+        return v;
     }
 
     static Dictionary<string, string> ReadFields(string path)
