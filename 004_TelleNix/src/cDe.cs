@@ -568,12 +568,13 @@ namespace TelleNix
             if(all)
             {
                 try{
-                DesktopPath = Path.GetPathRoot(System.Environment.SystemDirectory)+"ProgramData\\Microsoft\\Windows\\Start Menu\\Programs\\"+tw.pr.SMenu+"\\"+tw.pr.NameEN+".lnk";
+                // Mono answers "" for SystemDirectory, which has no root; its system root is "/".
+                DesktopPath = (System.Environment.SystemDirectory.Length > 0 ? Path.GetPathRoot(System.Environment.SystemDirectory) : "/")+"ProgramData\\Microsoft\\Windows\\Start Menu\\Programs\\"+tw.pr.SMenu+"\\"+tw.pr.NameEN+".lnk";
                 if (File.Exists(DesktopPath))
                     System.IO.File.Delete(DesktopPath);
                 }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
                 try{
-                DesktopPath = Path.GetPathRoot(System.Environment.SystemDirectory)+"Users\\Public\\Desktop\\"+tw.pr.NameEN+".lnk";
+                DesktopPath = (System.Environment.SystemDirectory.Length > 0 ? Path.GetPathRoot(System.Environment.SystemDirectory) : "/")+"Users\\Public\\Desktop\\"+tw.pr.NameEN+".lnk";
                 if (File.Exists(DesktopPath))
                     System.IO.File.Delete(DesktopPath);
                 }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
@@ -585,7 +586,11 @@ namespace TelleNix
                     System.IO.File.Delete(DesktopPath);
                 }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
                 try{
-                DesktopPath = Environment.GetFolderPath(Environment.SpecialFolder.Programs)+"\\"+tw.pr.SMenu;
+                DesktopPath = Environment.GetFolderPath(Environment.SpecialFolder.Programs);
+                // Mono answers "" for Programs; Windows keeps it under the roaming application data.
+                if (DesktopPath == "")
+                    DesktopPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)+"\\Microsoft\\Windows\\Start Menu\\Programs";
+                DesktopPath = DesktopPath+"\\"+tw.pr.SMenu;
                 if (Directory.Exists(DesktopPath))
                     Directory.Delete(DesktopPath,true);
                 }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}

@@ -641,12 +641,19 @@ namespace Velvevia
                 // from special-folder lookups. For a system on C: this gives
                 // C:\ProgramData\Microsoft\Windows\Start Menu\Programs and
                 // C:\Users\Public\Desktop.
-                text3 = Path.GetPathRoot(Environment.SystemDirectory) + "ProgramData\\Microsoft\\Windows\\Start Menu\\Programs";
-                text2 = Path.GetPathRoot(Environment.SystemDirectory) + "Users\\Public\\Desktop";
+                // Mono answers "" for SystemDirectory, which has no root; its system root is "/".
+                string root = Environment.SystemDirectory.Length > 0 ? Path.GetPathRoot(Environment.SystemDirectory) : "/";
+                text3 = root + "ProgramData\\Microsoft\\Windows\\Start Menu\\Programs";
+                text2 = root + "Users\\Public\\Desktop";
             }
             else
             {
                 text3 = Environment.GetFolderPath(Environment.SpecialFolder.Programs);
+                // Mono answers "" for Programs; Windows keeps it under the roaming application data.
+                if (text3 == "")
+                {
+                    text3 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Microsoft\\Windows\\Start Menu\\Programs";
+                }
                 text2 = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             }
             if (!Directory.Exists(text3 + "\\" + tw.pr.SMenu))
@@ -699,6 +706,22 @@ namespace Velvevia
             }
         }
 
+        /// <summary>
+        /// Process.Start, then the desktop's opener: Mono's shell execute, unlike Windows', hands
+        /// no address or document to it.
+        /// </summary>
+        private static void Start(string fileName, string arguments = "")
+        {
+            try
+            {
+                Process.Start(fileName, arguments);
+            }
+            catch (Win32Exception)
+            {
+                Process.Start("xdg-open", "\"" + fileName + "\"");
+            }
+        }
+
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Cleanup runs on every close, including the Close() calls made inside Load.
@@ -713,7 +736,7 @@ namespace Velvevia
                 {
                     try
                     {
-                        Process.Start(sup.SetupPathApp + "\\" + tw.pr.NameEN + ".exe", " wait");
+                        Start(sup.SetupPathApp + "\\" + tw.pr.NameEN + ".exe", " wait");
                     }
                     catch
                     {
@@ -734,7 +757,7 @@ namespace Velvevia
                         {
                             text = "?actoin=setup&setupver=" + Application.ProductVersion + "&" + text + "&err=none";
                         }
-                        Process.Start("https://velvevia.example" + text);
+                        Start("https://velvevia.example" + text);
                     }
                     catch
                     {
@@ -758,7 +781,7 @@ namespace Velvevia
                 {
                     text = "?actoin=setup&setupver=" + Application.ProductVersion + "&" + text + "&err=" + errNo;
                 }
-                Process.Start("https://velvevia.example/" + text);
+                Start("https://velvevia.example/" + text);
             }
             catch
             {
@@ -769,7 +792,7 @@ namespace Velvevia
         {
             try
             {
-                Process.Start("https://velvevia.example/support/download_lib.aspx");
+                Start("https://velvevia.example/support/download_lib.aspx");
             }
             catch
             {
@@ -781,8 +804,8 @@ namespace Velvevia
             try
             {
                 // Two pages are opened. If the first start throws, the second is skipped.
-                Process.Start("https://www.google.com/search?q=download+microsoft+dotnet");
-                Process.Start("https://dotnet.microsoft.com/en-us/download/dotnet-framework");
+                Start("https://www.google.com/search?q=download+microsoft+dotnet");
+                Start("https://dotnet.microsoft.com/en-us/download/dotnet-framework");
             }
             catch
             {
