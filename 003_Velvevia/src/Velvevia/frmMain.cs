@@ -722,8 +722,17 @@ namespace Velvevia
             }
         }
 
+        private bool closing;
+
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Mono's Application.Exit raises FormClosing again from within DeleteMe and, unlike
+            // Windows', does not guard against that re-entry.
+            if (closing)
+            {
+                return;
+            }
+            closing = true;
             // Cleanup runs on every close, including the Close() calls made inside Load.
             DeleteMe();
         }
