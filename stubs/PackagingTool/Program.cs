@@ -21,10 +21,7 @@ public static class PackagingTool
         File.WriteAllText(Path.Combine(company, v[1] + ".exe"), "Stand-in for the program of " + v[4] + " " + v[201] + "\n");
         if (args.Length > 2)
         {
-            foreach (string file in Directory.GetFiles(Path.GetDirectoryName(Path.GetFullPath(args[2]))))
-            {
-                File.Copy(file, Path.Combine(company, Path.GetFileName(file)), true);
-            }
+            File.Copy(args[2], Path.Combine(company, "Uninstall.exe"), true);
         }
         Console.WriteLine("package for " + v[4] + " " + v[201] + " written to " + args[1]);
     }

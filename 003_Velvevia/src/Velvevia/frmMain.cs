@@ -595,7 +595,11 @@ namespace Velvevia
                         // without zero padding, plus a random number from 0 to 8999. For example,
                         // a folder "D:\App" becomes "D:\App_backup-<year>-<month>-<day>-<n>".
                         string text2 = oldfoldername + "_backup-" + DateTime.Now.Year + "-" + DateTime.Now.Month + "-" + DateTime.Now.Day + "-" + random.Next(9000);
-                        text2 = text2.Replace("/", "");
+                        // On Mono "/" is the path separator itself, not a character to drop from the name.
+                        if (Path.DirectorySeparatorChar != '/')
+                        {
+                            text2 = text2.Replace("/", "");
+                        }
                         DirectoryInfo directoryInfo = new DirectoryInfo(oldfoldername);
                         // MoveTo throws if the generated name already exists. The catch below then
                         // reports failure and nothing is copied.
