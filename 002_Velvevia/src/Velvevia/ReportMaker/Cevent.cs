@@ -6,7 +6,7 @@ using System.Drawing.Printing;
 using System.Data;
 using System.Drawing.Drawing2D;
 
-namespace Velvevia.ReportMaker
+namespace Velvevia
 {
     class cEvent
     {
@@ -212,7 +212,10 @@ namespace Velvevia.ReportMaker
                     TW_File.Height = (short)MyPrintDocument.DefaultPageSettings.PrintableArea.Height;
                 }
 
-                MyPrintDocument.PrintPage += new PrintPageEventHandler(MyPrintDocument_PrintPage);
+                // Mono leaves PrintableArea empty; there the paper size gives the page's real size.
+                if (TW_File.Height == 0) { PaperSize paper = MyPrintDocument.DefaultPageSettings.PaperSize; bool wide = MyPrintDocument.DefaultPageSettings.Landscape; TW_File.Width = (short)(wide ? paper.Height : paper.Width); TW_File.Height = (short)(wide ? paper.Width : paper.Height); }
+
+                MyPrintDocument.PrintPage += isMono ? new PrintPageEventHandler(MyPrintDocument_PrintPageMono) : new PrintPageEventHandler(MyPrintDocument_PrintPage);
                 MyPrintDocument.BeginPrint += new PrintEventHandler(MyPrintDocument_BeginPrint);
                 MyPrintDocument.EndPrint += new PrintEventHandler(MyPrintDocument_EndPrint);
 
@@ -259,7 +262,7 @@ namespace Velvevia.ReportMaker
 
             // Denial applies only to sending to a printer, so preview still works. Cancelling
             // stops the job before any page is drawn.
-            if ((e.PrintAction == PrintAction.PrintToPrinter) && (IsPrintDenied))
+            if ((Action(sender, e) == PrintAction.PrintToPrinter) && (IsPrintDenied))
             {
                 e.Cancel = true;
                 MessageBox.Show("لا تملك صلاحية لتنفيذ هذا الأمر", "Velvevia ReportMaker 2.0", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -280,7 +283,7 @@ namespace Velvevia.ReportMaker
             }
             // IsPrint tells the caller whether the last pass went to a printer or was only a
             // preview.
-            if (e.PrintAction == PrintAction.PrintToPrinter) { IsPrint = true; }
+            if (Action(sender, e) == PrintAction.PrintToPrinter) { IsPrint = true; }
             else { IsPrint = false; }
         }
 
@@ -290,6 +293,38 @@ namespace Velvevia.ReportMaker
         /// state such as m_Row, iPage and the print flags lives in fields, so it carries from one
         /// call to the next and is reset only in BeginPrint.
         /// </summary>
+        private static readonly bool isMono = Type.GetType("Mono.Runtime") != null;
+
+        /// <summary>
+        /// The action of a print pass. Mono always answers PrintToFile; there the controller tells
+        /// a preview from the printer.
+        /// </summary>
+        private static PrintAction Action(object sender, PrintEventArgs e)
+        {
+            if (!isMono) { return e.PrintAction; }
+            return ((PrintDocument)sender).PrintController.IsPreview ? PrintAction.PrintToPreview : PrintAction.PrintToPrinter;
+        }
+
+        /// <summary>
+        /// Mono's printer graphics place text in points but shapes in hundredths of an inch, so
+        /// there each printed page is drawn on a bitmap of one pixel a unit, as the preview draws,
+        /// and sent as one image.
+        /// </summary>
+        private void MyPrintDocument_PrintPageMono(object sender, PrintPageEventArgs e)
+        {
+            if (((PrintDocument)sender).PrintController.IsPreview) { MyPrintDocument_PrintPage(sender, e); return; }
+            using (Bitmap page = new Bitmap(e.PageBounds.Width, e.PageBounds.Height))
+            {
+                using (Graphics g = Graphics.FromImage(page))
+                {
+                    PrintPageEventArgs pageArgs = new PrintPageEventArgs(g, e.MarginBounds, e.PageBounds, e.PageSettings);
+                    MyPrintDocument_PrintPage(sender, pageArgs);
+                    e.HasMorePages = pageArgs.HasMorePages;
+                }
+                e.Graphics.DrawImage(page, new RectangleF(0, 0, e.PageBounds.Width, e.PageBounds.Height));
+            }
+        }
+
         private void MyPrintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
             cStructure s = new cStructure();
@@ -318,11 +353,12 @@ namespace Velvevia.ReportMaker
                 }
                 switch (i)
                 {
-                    case (int)cStructure.ReportPartition.ReportHeader: Top = TW_File.MarginTop; break;
-                    case (int)cStructure.ReportPartition.FirstPlaceHeading: Top = TW_File.MarginTop; isPrintReportHeader = true; break;
+                    case (int)cStructure.ReportPartition.ReportBack: Top = TW_File.MarginTop; break;
+                    case (int)cStructure.ReportPartition.ReportHeader: Top = TW_File.MarginTop; isPrintReportHeader = true; break;
                     case (int)cStructure.ReportPartition.Detail: Top = TW_File.MarginTop + TW_File.HeightReportHeader; break;
-                    case (int)cStructure.ReportPartition.ReportFooter: Top = TW_File.Height - TW_File.HeightPageFooter - TW_File.MarginBottom; break;
-                    case (int)cStructure.ReportPartition.PageHeader: Top = TW_File.MarginTop + TW_File.HeightPageHeader; break;
+                    case (int)cStructure.ReportPartition.PageFooter: Top = TW_File.Height - TW_File.HeightPageFooter - TW_File.MarginBottom; break;
+                    // The page header follows the report header on page 1, as the rows do.
+                    case (int)cStructure.ReportPartition.PageHeader: Top = TW_File.MarginTop + (iPage == 1 ? TW_File.HeightReportHeader : 0); break;
                 }
 
                 // Controls are drawn in array order, so a later control paints over an earlier
