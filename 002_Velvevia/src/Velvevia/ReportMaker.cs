@@ -370,17 +370,13 @@ namespace Velvevia {
             if (ix > -1)
             {
                 string nNew = AddRangetext[i_Start].StyleChange.ToString();
-                // Keeps flag 10, sets flag 10 to the colour choice, keeps 11, then sets flags
-                // 12-14. On a new entry the else branch instead sets flag 3 and flags 17-19 with
-                // the colour at 19, so the same call marks different positions depending on
-                // whether the control was already listed.
-                AddRangetext[i_Start].StyleChange = nNew.Substring(0, 10) + tColorChange + nNew.Substring(11, 1) + "111" + nNew.Substring(15);
+                // Flag 3 (height), flags 16-18 (font name, size and style) and flag 19 set to the
+                // colour choice.
+                AddRangetext[i_Start].StyleChange = nNew.Substring(0, 3) + "1" + nNew.Substring(4, 12) + "111" + tColorChange + nNew.Substring(20);
             }
             else
             {
-                // Built length is 3+1+13+3+1+16 = 37 characters from the 35-character default, two
-                // longer than every other fresh StyleChange.
-                AddRangetext[i_Start].StyleChange = StyleDefaultAdd.Substring(0, 3) + "1" + StyleDefaultAdd.Substring(4, 13) + "111" + tColorChange + StyleDefaultAdd.Substring(19);
+                AddRangetext[i_Start].StyleChange = StyleDefaultAdd.Substring(0, 3) + "1" + StyleDefaultAdd.Substring(4, 12) + "111" + tColorChange + StyleDefaultAdd.Substring(20);
                 Count_AddRangeText++;
             }
 
@@ -427,18 +423,11 @@ namespace Velvevia {
             AddRangetext[i_Start].FontSize2 = tFontSize;
             AddRangetext[i_Start].Visible = true;
 
-            if (ix > -1)
+            // Flag 17 marks the font size and flag 22 the text.
+            string nNew = ix > -1 ? AddRangetext[i_Start].StyleChange : StyleDefaultAdd;
+            AddRangetext[i_Start].StyleChange = nNew.Substring(0, 17) + "1" + nNew.Substring(18, 4) + "1" + nNew.Substring(23);
+            if (ix == -1)
             {
-                string nNew = AddRangetext[i_Start].StyleChange.ToString();
-                // Only the first 19 characters are kept, because Substring(14, 5) stops there, so
-                // flags beyond 18 set by earlier calls on this entry are dropped. A new entry, in
-                // the else branch, gets no StyleChange at all and stays null.
-                AddRangetext[i_Start].StyleChange = nNew.Substring(0, 1) + "1" + nNew.Substring(2, 11) + "1" + nNew.Substring(14, 5);
-            }
-            else
-            {
-                // StyleChange is not assigned here, so a fresh entry added by this overload
-                // reaches the renderer with a null style string.
                 Count_AddRangeText++;
             }
         }
@@ -457,16 +446,11 @@ namespace Velvevia {
             AddRangetext[i_Start].FontSize2 = tFontSize;
             AddRangetext[i_Start].FontStyle2 = tFontStyle;
 
-            if (ix > -1)
+            // Flags 17 and 18 mark the font size and style, flag 22 the text.
+            string nNew = ix > -1 ? AddRangetext[i_Start].StyleChange : StyleDefaultAdd;
+            AddRangetext[i_Start].StyleChange = nNew.Substring(0, 17) + "11" + nNew.Substring(19, 3) + "1" + nNew.Substring(23);
+            if (ix == -1)
             {
-                string nNew = AddRangetext[i_Start].StyleChange.ToString();
-                // Result is 1+1+11+2+4 = 19 characters; as in the overload above, a new entry's
-                // StyleChange is left null.
-                AddRangetext[i_Start].StyleChange = nNew.Substring(0, 1) + "1" + nNew.Substring(2, 11) + "11" + nNew.Substring(14, 4);
-            }
-            else
-            {
-                // Same as the three-argument overload: a new entry keeps a null StyleChange.
                 Count_AddRangeText++;
             }
         }
@@ -523,7 +507,7 @@ namespace Velvevia {
                     }
                     
                     //هو لاستخدام المكتبة
-                    AddRangetext[i_Start].StyleChange="1" + nNew.Substring(1, 16) + "111" + tColorChange + nNew.Substring(20,1) + tTextAlignChange + "1" + nNew.Substring(22);
+                    AddRangetext[i_Start].StyleChange="1" + nNew.Substring(1, 15) + "111" + tColorChange + nNew.Substring(20,1) + tTextAlignChange + nNew.Substring(22);
                     
                     if (ix == -1)
                     {
@@ -583,7 +567,7 @@ namespace Velvevia {
                     }
                    
                     //لاستخدام المكتبة
-                    AddRangetext[i_Start].StyleChange="1" + nNew.Substring(1, 16) + "111" + tColorChange + nNew.Substring(20, 1) + tTextAlignChange + "1" + nNew.Substring(23);
+                    AddRangetext[i_Start].StyleChange="1" + nNew.Substring(1, 15) + "111" + tColorChange + nNew.Substring(20, 1) + tTextAlignChange + "1" + nNew.Substring(23);
                     
                     if (ix == -1)
                     {
@@ -636,16 +620,15 @@ namespace Velvevia {
             if (ix > -1)
             {
                 nNew = AddRangetext[i_Start].StyleChange.ToString();
-                // Flag 0 = "9", 4 = height, 5 = width, 11 = back colour; every other position is
+                // Flag 0 = "9", 3 = height, 4 = width, 11 = back colour; every other position is
                 // kept.
-                AddRangetext[i_Start].StyleChange = newType + nNew.Substring(1, 3) + newHeight + newWidth + nNew.Substring(6, 5) + newBackColor1 + nNew.Substring(12);
+                AddRangetext[i_Start].StyleChange = newType + nNew.Substring(1, 2) + newHeight + newWidth + nNew.Substring(5, 6) + newBackColor1 + nNew.Substring(12);
             }
             else {
-                // Seed of 19 digits, not the 35-character default, so a fresh rectangle entry has
-                // a shorter StyleChange than other entries. Flag 0 is then overwritten with "9"
-                // rather than a 0/1 visibility flag.
-                nNew = System.Convert.ToString(9000110000010000000);
-                AddRangetext[i_Start].StyleChange = newType + nNew.Substring(1, 3) + newHeight + newWidth + nNew.Substring(6, 5) + newBackColor1 + nNew.Substring(12);
+                // A fresh entry starts from the default; flag 0 is then "9" rather than a 0/1
+                // visibility flag.
+                nNew = StyleDefaultAdd;
+                AddRangetext[i_Start].StyleChange = newType + nNew.Substring(1, 2) + newHeight + newWidth + nNew.Substring(5, 6) + newBackColor1 + nNew.Substring(12);
             }
 
 
