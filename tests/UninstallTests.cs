@@ -82,10 +82,15 @@ public class UninstallTests : IDisposable
 
     public void Dispose()
     {
-        if (Directory.Exists(installed))
+        foreach (string folder in new[] { installed, UserMenu, Path.GetDirectoryName(AllMenu) })
         {
-            Directory.Delete(installed, true);
+            if (Directory.Exists(folder))
+            {
+                Directory.Delete(folder, true);
+            }
         }
+        File.Delete(UserDesktop);
+        File.Delete(AllDesktop);
         foreach (RegistryKey hive in new[] { Registry.CurrentUser, Registry.LocalMachine })
         {
             foreach (string key in new[] { Entry, Settings, Licence })
