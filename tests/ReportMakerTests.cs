@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Velvevia;
 using Xunit;
@@ -49,44 +48,27 @@ public class ReportMakerTests : IDisposable
         return report;
     }
 
-    /// <summary>Runs show while a timer answers the dialogs that it opens.</summary>
+    /// <summary>Runs show while the dialogs that it opens are answered; a preview's pages
+    /// are kept.</summary>
     void Run(Action show)
     {
-        var timer = new Timer { Interval = 100 };
-        timer.Tick += (s, e) =>
+        Dialogs.Run(show, messages, () => DialogResult.OK, form =>
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            if (form is PrintPreviewDialog preview)
             {
-                if (form.GetType().Name == "MessageBoxForm" && form.Visible)
+                zoom = (float)preview.PrintPreviewControl.Zoom;
+                // Twice: the first pass counts the pages, so that the second shows PageCount.
+                for (int pass = 0; pass < 2; pass++)
                 {
-                    messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
-                    form.DialogResult = DialogResult.OK;
+                    var controller = new PreviewPrintController();
+                    preview.Document.PrintController = controller;
+                    preview.Document.Print();
+                    pages.Clear();
+                    pages.AddRange(controller.GetPreviewPageInfo().Select(p => new Bitmap(p.Image)));
                 }
-                else if (form is PrintPreviewDialog preview && form.Visible)
-                {
-                    zoom = (float)preview.PrintPreviewControl.Zoom;
-                    // Twice: the first pass counts the pages, so that the second shows PageCount.
-                    for (int pass = 0; pass < 2; pass++)
-                    {
-                        var controller = new PreviewPrintController();
-                        preview.Document.PrintController = controller;
-                        preview.Document.Print();
-                        pages.Clear();
-                        pages.AddRange(controller.GetPreviewPageInfo().Select(p => new Bitmap(p.Image)));
-                    }
-                    preview.Close();
-                }
+                preview.Close();
             }
-        };
-        timer.Start();
-        try
-        {
-            show();
-        }
-        finally
-        {
-            timer.Stop();
-        }
+        });
     }
 
     List<Bitmap> Preview(ReportMaker report)

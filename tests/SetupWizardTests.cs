@@ -70,36 +70,18 @@ public class SetupWizardTests : IDisposable
     static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
     static int Page(frmMain form) => new[] { "pnlBack1", "pnlBack2", "pnlBack3", "pnlBackFinsh", "pnlBackErr" }.ToList().FindIndex(p => Find<Panel>(form, p).Left == 0) + 1;
 
-    /// <summary>Runs action while a timer answers the dialogs that it opens.</summary>
+    /// <summary>Runs action while the dialogs that it opens are answered.</summary>
     void Run(Action action)
     {
-        var timer = new Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
+        Dialogs.Run(action, messages, () => Answer, form =>
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            if (form is VelteNo.frmMode mode && Mode != null)
             {
-                if (form.GetType().Name == "MessageBoxForm" && form.Visible)
-                {
-                    messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
-                    form.DialogResult = Answer;
-                }
-                else if (form is VelteNo.frmMode mode && mode.Visible && Mode != null)
-                {
-                    Action<VelteNo.frmMode> answer = Mode;
-                    Mode = null;
-                    answer(mode);
-                }
+                Action<VelteNo.frmMode> answer = Mode;
+                Mode = null;
+                answer(mode);
             }
-        };
-        timer.Start();
-        try
-        {
-            action();
-        }
-        finally
-        {
-            timer.Stop();
-        }
+        });
     }
 
     /// <summary>The wizard as Main opens it after the long layout loaded.</summary>
