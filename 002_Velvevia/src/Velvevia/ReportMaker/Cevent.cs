@@ -287,12 +287,6 @@ namespace Velvevia
             else { IsPrint = false; }
         }
 
-        /// <summary>
-        /// Renders one page per call. The fixed sections are drawn first, then as many detail rows
-        /// as fit, then the report footer if room remains, and finally HasMorePages is set. Paging
-        /// state such as m_Row, iPage and the print flags lives in fields, so it carries from one
-        /// call to the next and is reset only in BeginPrint.
-        /// </summary>
         private static readonly bool isMono = Type.GetType("Mono.Runtime") != null;
 
         /// <summary>
@@ -325,6 +319,12 @@ namespace Velvevia
             }
         }
 
+        /// <summary>
+        /// Renders one page per call. The fixed sections are drawn first, then as many detail rows
+        /// as fit, then the report footer if room remains, and finally HasMorePages is set. Paging
+        /// state such as m_Row, iPage and the print flags lives in fields, so it carries from one
+        /// call to the next and is reset only in BeginPrint.
+        /// </summary>
         private void MyPrintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
             cStructure s = new cStructure();
