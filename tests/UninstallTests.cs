@@ -67,6 +67,7 @@ public class UninstallTests : IDisposable
     {
         Dispose();
         string product = Path.Combine(Path.GetTempPath(), "UninstallTests", "product.txt");
+        Directory.CreateDirectory(Path.GetDirectoryName(product));
         File.WriteAllText(product, File.ReadAllText(Package.SampleProduct).Replace("SampleSoft", "UninstallSoft"));
         PackagingTool.WritePackage(product, installed);
         File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Uninstall.exe"), Path.Combine(installed, "Uninstall.exe"));
