@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using System.Runtime.InteropServices;
 using System.Text;
 
 public static class PackagingTool
@@ -126,21 +125,12 @@ public static class PackagingTool
         using (var writer = new BinaryWriter(File.Create(path)))
         {
             writer.Write(Header());
-            writer.Write(ToBytes(new tw.ImageMain_Structure { Name = "RPL", Version = 1, ProductID = productId, ProductName = productName, CreateDate = 20261213, fileCount = names.Length }));
+            writer.Write(Records.ToBytes(new tw.ImageMain_Structure { Name = "RPL", Version = 1, ProductID = productId, ProductName = productName, CreateDate = 20261213, fileCount = names.Length }));
             for (int i = 0; i < 100; i++)
             {
-                writer.Write(ToBytes(i < names.Length ? new tw.Image_Structure { Name = names[i], Type = "png", Length = images[i].Length } : new tw.Image_Structure { Name = "", Type = "" }));
+                writer.Write(Records.ToBytes(i < names.Length ? new tw.Image_Structure { Name = names[i], Type = "png", Length = images[i].Length } : new tw.Image_Structure { Name = "", Type = "" }));
             }
             images.ForEach(writer.Write);
         }
-    }
-
-    static byte[] ToBytes(object record)
-    {
-        byte[] bytes = new byte[Marshal.SizeOf(record)];
-        GCHandle handle = GCHandle.Alloc(bytes, GCHandleType.Pinned);
-        Marshal.StructureToPtr(record, handle.AddrOfPinnedObject(), false);
-        handle.Free();
-        return bytes;
     }
 }

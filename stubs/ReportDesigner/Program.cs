@@ -48,8 +48,8 @@ static class ReportDesigner
                 var info = record.GetType().GetField(field);
                 info?.SetValue(record, field == "RecordNumber" ? offset + size : extra.Length);
             }
-            index.AddRange(ToBytes(new cStructure.FileControl_struct { ControlIndex = (short)i, Section = (short)controls[i].Section, Type = (short)controls[i].Type, RecordNumber = offset, RecordLength = size }));
-            records.AddRange(ToBytes(record));
+            index.AddRange(Records.ToBytes(new cStructure.FileControl_struct { ControlIndex = (short)i, Section = (short)controls[i].Section, Type = (short)controls[i].Type, RecordNumber = offset, RecordLength = size }));
+            records.AddRange(Records.ToBytes(record));
             records.AddRange(extra);
             offset += size + extra.Length;
         }
@@ -58,19 +58,10 @@ static class ReportDesigner
             writer.Write(s.StringToCharArray(Velvevia.ReportFile.Name, Velvevia.ReportFile.NameLength).Select(c => (byte)c).ToArray());
             writer.Write((byte)2);
             writer.Write((byte)0);
-            writer.Write(ToBytes(file));
+            writer.Write(Records.ToBytes(file));
             writer.Write(index.ToArray());
             writer.Write(records.ToArray());
         }
-    }
-
-    static byte[] ToBytes(object record)
-    {
-        byte[] bytes = new byte[Marshal.SizeOf(record)];
-        GCHandle handle = GCHandle.Alloc(bytes, GCHandleType.Pinned);
-        Marshal.StructureToPtr(record, handle.AddrOfPinnedObject(), false);
-        handle.Free();
-        return bytes;
     }
 
     /// <summary>A4 portrait, 40 margins, the band heights of the sample and its control counts.</summary>
