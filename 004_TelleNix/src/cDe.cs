@@ -567,14 +567,15 @@ namespace TelleNix
                 SynfigPath = SynfigPath.Substring(0, System.Math.Max(0, SynfigPath.LastIndexOf(":")));
             if(all)
             {
-                try{
                 // Mono answers "" for SystemDirectory, which has no root; its system root is "/".
-                DesktopPath = (System.Environment.SystemDirectory.Length > 0 ? Path.GetPathRoot(System.Environment.SystemDirectory) : "/")+"ProgramData\\Microsoft\\Windows\\Start Menu\\Programs\\"+tw.pr.SMenu+"\\"+tw.pr.NameEN+".lnk";
+                string root = System.Environment.SystemDirectory.Length > 0 ? Path.GetPathRoot(System.Environment.SystemDirectory) : "/";
+                try{
+                DesktopPath = root+"ProgramData\\Microsoft\\Windows\\Start Menu\\Programs\\"+tw.pr.SMenu+"\\"+tw.pr.NameEN+".lnk";
                 if (File.Exists(DesktopPath))
                     System.IO.File.Delete(DesktopPath);
                 }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
                 try{
-                DesktopPath = (System.Environment.SystemDirectory.Length > 0 ? Path.GetPathRoot(System.Environment.SystemDirectory) : "/")+"Users\\Public\\Desktop\\"+tw.pr.NameEN+".lnk";
+                DesktopPath = root+"Users\\Public\\Desktop\\"+tw.pr.NameEN+".lnk";
                 if (File.Exists(DesktopPath))
                     System.IO.File.Delete(DesktopPath);
                 }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
