@@ -213,7 +213,13 @@ namespace Velvevia
                 }
 
                 // Mono leaves PrintableArea empty; there the paper size gives the page's real size.
-                if (TW_File.Height == 0) { PaperSize paper = MyPrintDocument.DefaultPageSettings.PaperSize; bool wide = MyPrintDocument.DefaultPageSettings.Landscape; TW_File.Width = (short)(wide ? paper.Height : paper.Width); TW_File.Height = (short)(wide ? paper.Width : paper.Height); }
+                if (TW_File.Height == 0)
+                {
+                    PaperSize paper = MyPrintDocument.DefaultPageSettings.PaperSize;
+                    bool wide = MyPrintDocument.DefaultPageSettings.Landscape;
+                    TW_File.Width = (short)(wide ? paper.Height : paper.Width);
+                    TW_File.Height = (short)(wide ? paper.Width : paper.Height);
+                }
 
                 MyPrintDocument.PrintPage += isMono ? new PrintPageEventHandler(MyPrintDocument_PrintPageMono) : new PrintPageEventHandler(MyPrintDocument_PrintPage);
                 MyPrintDocument.BeginPrint += new PrintEventHandler(MyPrintDocument_BeginPrint);
