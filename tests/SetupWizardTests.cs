@@ -162,8 +162,9 @@ public class SetupWizardTests : IDisposable
         Assert.Equal("admin", Registry.GetValue(Settings, "LastUserEnter", null));
 
         Find<Button>(form, "btnFinsh").PerformClick();
-        Assert.Equal(new[] { target + @"\SampleApp.exe", "https://velvevia.example?actoin=setup&setupver=" + Application.ProductVersion + "&p=7&app=SampleApp&ver=1.0.0&err=none" },
-            Opened(2));
+        // Each is opened by an opener process of its own, so they are recorded in either order.
+        Assert.Equal(new[] { target + @"\SampleApp.exe", "https://velvevia.example?actoin=setup&setupver=" + Application.ProductVersion + "&p=7&app=SampleApp&ver=1.0.0&err=none" }.OrderBy(s => s),
+            Opened(2).OrderBy(s => s));
     }
 
     [Fact]
