@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading;
 
@@ -75,6 +77,25 @@ class tw
     public class fo
     {
         public static string PathRSB;
+
+        /// <summary>
+        /// Root of the system drive, where the all-users Start Menu and Desktop are. Mono answers
+        /// "" for SystemDirectory, which has no root; its system root is "/".
+        /// </summary>
+        public static string SystemRoot()
+        {
+            return Environment.SystemDirectory.Length > 0 ? Path.GetPathRoot(Environment.SystemDirectory) : "/";
+        }
+
+        /// <summary>
+        /// The user's Start Menu programs folder. Mono answers "" for Programs; Windows keeps it
+        /// under the roaming application data.
+        /// </summary>
+        public static string Programs()
+        {
+            string programs = Environment.GetFolderPath(Environment.SpecialFolder.Programs);
+            return programs != "" ? programs : Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Microsoft\\Windows\\Start Menu\\Programs";
+        }
     }
 
     /// <summary>

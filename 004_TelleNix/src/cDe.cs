@@ -567,8 +567,7 @@ namespace TelleNix
                 SynfigPath = SynfigPath.Substring(0, System.Math.Max(0, SynfigPath.LastIndexOf(":")));
             if(all)
             {
-                // Mono answers "" for SystemDirectory, which has no root; its system root is "/".
-                string root = System.Environment.SystemDirectory.Length > 0 ? Path.GetPathRoot(System.Environment.SystemDirectory) : "/";
+                string root = tw.fo.SystemRoot();
                 try{
                 DesktopPath = root+"ProgramData\\Microsoft\\Windows\\Start Menu\\Programs\\"+tw.pr.SMenu+"\\"+tw.pr.NameEN+".lnk";
                 if (File.Exists(DesktopPath))
@@ -587,11 +586,7 @@ namespace TelleNix
                     System.IO.File.Delete(DesktopPath);
                 }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
                 try{
-                DesktopPath = Environment.GetFolderPath(Environment.SpecialFolder.Programs);
-                // Mono answers "" for Programs; Windows keeps it under the roaming application data.
-                if (DesktopPath == "")
-                    DesktopPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)+"\\Microsoft\\Windows\\Start Menu\\Programs";
-                DesktopPath = DesktopPath+"\\"+tw.pr.SMenu;
+                DesktopPath = tw.fo.Programs()+"\\"+tw.pr.SMenu;
                 if (Directory.Exists(DesktopPath))
                     Directory.Delete(DesktopPath,true);
                 }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}

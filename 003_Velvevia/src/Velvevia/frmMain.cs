@@ -645,19 +645,13 @@ namespace Velvevia
                 // from special-folder lookups. For a system on C: this gives
                 // C:\ProgramData\Microsoft\Windows\Start Menu\Programs and
                 // C:\Users\Public\Desktop.
-                // Mono answers "" for SystemDirectory, which has no root; its system root is "/".
-                string root = Environment.SystemDirectory.Length > 0 ? Path.GetPathRoot(Environment.SystemDirectory) : "/";
+                string root = tw.fo.SystemRoot();
                 text3 = root + "ProgramData\\Microsoft\\Windows\\Start Menu\\Programs";
                 text2 = root + "Users\\Public\\Desktop";
             }
             else
             {
-                text3 = Environment.GetFolderPath(Environment.SpecialFolder.Programs);
-                // Mono answers "" for Programs; Windows keeps it under the roaming application data.
-                if (text3 == "")
-                {
-                    text3 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Microsoft\\Windows\\Start Menu\\Programs";
-                }
+                text3 = tw.fo.Programs();
                 text2 = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             }
             if (!Directory.Exists(text3 + "\\" + tw.pr.SMenu))
