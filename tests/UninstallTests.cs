@@ -56,9 +56,9 @@ public class UninstallTests : IDisposable
     const string Settings = @"SOFTWARE\UninstallSoft\SampleApp";
     const string Licence = @"SOFTWARE\UninstallSoftLicence\SampleAppKey";
     static readonly string UserDesktop = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "SampleApp.lnk");
-    static readonly string UserMenu = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Programs) is string p && p != "" ? p
-        : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Microsoft", "Windows", "Start Menu", "Programs"), "UninstallSoft");
-    static readonly string Root = Environment.SystemDirectory.Length > 0 ? Path.GetPathRoot(Environment.SystemDirectory) : "/";
+    // The folders that the setup and the uninstaller both take from tw.fo.
+    static readonly string UserMenu = Path.Combine(tw.fo.Programs(), "UninstallSoft");
+    static readonly string Root = tw.fo.SystemRoot();
     static readonly string AllDesktop = Path.Combine(Root, "Users", "Public", "Desktop", "SampleApp.lnk");
     static readonly string AllMenu = Path.Combine(Root, "ProgramData", "Microsoft", "Windows", "Start Menu", "Programs", "UninstallSoft", "SampleApp.lnk");
     readonly string installed = Path.Combine(Path.GetTempPath(), "UninstallTests", "SampleApp");
