@@ -83,7 +83,7 @@ public class UninstallTests : IDisposable
 
     public void Dispose()
     {
-        foreach (string folder in new[] { installed, UserMenu, Path.GetDirectoryName(AllMenu) })
+        foreach (string folder in new[] { Path.GetDirectoryName(installed), UserMenu, Path.GetDirectoryName(AllMenu) })
         {
             if (Directory.Exists(folder))
             {
