@@ -19,7 +19,8 @@ public class SetupWizardTests : IDisposable
     const string Settings = @"HKEY_CURRENT_USER\software\SampleSoft\SampleApp";
     static readonly string Company = Path.Combine(Application.StartupPath, "SampleSoft");
     static readonly string Desktop = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "SampleApp.lnk");
-    static readonly string Menu = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Microsoft", "Windows", "Start Menu", "Programs", "SampleSoft");
+    // The Start Menu folder that the setup takes from tw.fo.
+    static readonly string Menu = Path.Combine(tw.fo.Programs(), "SampleSoft");
     readonly string target = Path.Combine(Path.GetTempPath(), "SetupWizardTests", "SampleApp");
     readonly string openLog = Path.Combine(Path.GetTempPath(), "SetupWizardTests.xdg-open.log");
     readonly List<string> messages = new List<string>();
