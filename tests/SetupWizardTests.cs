@@ -43,7 +43,7 @@ public class SetupWizardTests : IDisposable
 
     public void Dispose()
     {
-        foreach (string folder in new[] { Path.Combine(Application.StartupPath, "Velvevia"), Company, Path.GetDirectoryName(target), Menu })
+        foreach (string folder in new[] { Package.Dir, Company, Path.GetDirectoryName(target), Menu })
         {
             if (Directory.Exists(folder))
             {
