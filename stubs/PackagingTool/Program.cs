@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Text;
 
 public static class PackagingTool
@@ -73,13 +74,7 @@ public static class PackagingTool
     {
         var lengths = new StringBuilder();
         var values = new StringBuilder();
-        int sum = 0;
-        var all = new List<string>(fields) { "" };
-        foreach (string field in fields)
-        {
-            sum += field.Length;
-        }
-        all[all.Count - 1] = sum.ToString();
+        var all = new List<string>(fields) { fields.Sum(field => field.Length).ToString() };
         foreach (string field in all)
         {
             lengths.Append(field.Length.ToString("X2"));
