@@ -43,11 +43,8 @@ static class ReportDesigner
             object record = controls[i].Record;
             int size = Marshal.SizeOf(record);
             byte[] extra = record is cStructure.Text_struct ? Encoding.UTF8.GetBytes(controls[i].Text) : controls[i].Picture;
-            foreach (string field in new[] { "RecordNumber", "RecordLength" })
-            {
-                var info = record.GetType().GetField(field);
-                info?.SetValue(record, field == "RecordNumber" ? offset + size : extra.Length);
-            }
+            record.GetType().GetField("RecordNumber")?.SetValue(record, offset + size);
+            record.GetType().GetField("RecordLength")?.SetValue(record, extra.Length);
             index.AddRange(Records.ToBytes(new cStructure.FileControl_struct { ControlIndex = (short)i, Section = (short)controls[i].Section, Type = (short)controls[i].Type, RecordNumber = offset, RecordLength = size }));
             records.AddRange(Records.ToBytes(record));
             records.AddRange(extra);
