@@ -15,9 +15,10 @@ public static class PackagingTool
     /// <summary>PackagingTool.exe product.txt setupFolder [Uninstall.exe]</summary>
     public static void Main(string[] args)
     {
-        string[] v = WritePackage(args[0], Path.Combine(args[1], "Velvevia"));
+        string setup = Path.Combine(args[1], "Velvevia");
+        string[] v = WritePackage(args[0], setup);
         string company = Path.Combine(args[1], v[6]);
-        WritePackage(args[0], company);
+        new Velvevia.cVelvevia.CopyDir().Copy(setup, company, true);
         File.WriteAllText(Path.Combine(company, v[1] + ".exe"), "Stand-in for the program of " + v[4] + " " + v[201] + "\n");
         if (args.Length > 2)
         {
