@@ -154,6 +154,11 @@ public class UninstallTests : IDisposable
             File.Delete(Path.Combine(dir, "prd.rsf"));
             Assert.False(new uninstall::TelleNix.cDe(uninstall::tw.num[146], true).Lo);
             Assert.False(new uninstall::TelleNix.cDe(uninstall::tw.num[146], false).Lo);
+            // Alone in an empty folder: no descriptor, so tw.pr.h is null as on a fresh start.
+            File.Delete(Path.Combine(dir, "prd.vpd"));
+            uninstall::tw.pr.h = null;
+            Assert.False(new uninstall::TelleNix.cDe(uninstall::tw.num[146], true).Lo);
+            Assert.False(new uninstall::TelleNix.cDe(uninstall::tw.num[146], false).Lo);
         }
         finally
         {

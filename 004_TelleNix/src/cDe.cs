@@ -393,8 +393,8 @@ namespace TelleNix
         Image getImage(string nName)
         {
             Image t=null;
-            // Requires tw.pr.h to have at least two entries. Nothing catches an out-of-range index
-            // or open failure here.
+            // Requires tw.pr.h to have at least two entries. A null or short list or an open failure
+            // throws, and the constructor catches it.
             string MyPath=Application.StartupPath+"\\"+tw.pr.h[1];
             string[] fix=new string[2];
             fix[0]=tw.pr.PID.ToString();
@@ -483,7 +483,7 @@ namespace TelleNix
             {
 			lov(tw.num[151],tw.num[8+a],tw.num[27+a],tw.num[16+a],tw.com.Substring(24,4));
 			Lo=m(a);
-			AppLogo=getImage("SetupIcon");
+			try{AppLogo=getImage("SetupIcon");}catch{}
             try{
 			AppIcon=new Icon(getIcon("IconMain"));
             }catch{}
@@ -491,7 +491,7 @@ namespace TelleNix
             {
 			lovf(tw.num[151],tw.num[8+a],tw.num[27+a],tw.num[15+a],tw.com.Substring(24,4));
 			Lo=m(a);
-			AppLogo=getImage("SetupIcon");
+			try{AppLogo=getImage("SetupIcon");}catch{}
             try{
 			AppIcon=new Icon(getIcon("IconMain"));
             }catch{}
