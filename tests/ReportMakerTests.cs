@@ -169,6 +169,15 @@ public class ReportMakerTests : IDisposable
         Assert.NotEqual(Pixels(p[0], PageNumber), Pixels(p[1], PageNumber));
         Assert.Equal(Pixels(p[1], PageNumber), Pixels(p[0], PageCount));
         Assert.Equal(Pixels(p[1], PageNumber), Pixels(p[1], PageCount));
+
+        // Roll paper: the page is as long as every row and band together.
+        var controls = ReportDesigner.SampleControls();
+        cStructure.FileCode_struct roll = ReportDesigner.SampleFile(controls);
+        roll.Paper = (short)cStructure.ReportPaper.RollPaper;
+        ReportDesigner.Write(file, roll, controls);
+        p = Preview(Report(60));
+        Assert.Equal(60 * 25 + 70 + 80 + 30 + 30 + 25, p[0].Height);
+        Assert.True(Ink(p[0], new Rectangle(40, 142 + 59 * 25, 300, 21)) > 0);
     }
 
     static string Pixels(Bitmap page, Rectangle r)
@@ -195,6 +204,7 @@ public class ReportMakerTests : IDisposable
         report.AddFontMeasure("CaptionAmount", new Font("Arial", 10), true, Color.Red.ToArgb());
         report.AddFontMeasure("Amount", new Font("Arial", 14, FontStyle.Bold));
         report.AddText("FooterText", "Closing words of the report", 14f);
+        report.AddText("Date", "", 14f, (short)FontStyle.Bold);
         report.AddStyleFont(new[] { new ReportMaker.StyleUser_struct { Name = "Name", Type = ReportMaker.ControlType.FieldText, FontName = "Arial", FontSize = 10, ForeColor = Color.Blue.ToArgb(), TextAlign = 64, Visible = true } }, true, true);
         report.AddStyleFontText(new[] { new ReportMaker.StyleUser_struct { Name = "CaptionAmount", Type = ReportMaker.ControlType.Text, Text2 = "Total", FontName = "Arial", FontSize = 10, ForeColor = Color.Green.ToArgb(), TextAlign = 16, Visible = true } }, true, false);
         List<Bitmap> p = Preview(report);
@@ -204,6 +214,7 @@ public class ReportMakerTests : IDisposable
         // AddStyleFontText after AddFontMeasure on the same control: its colour wins.
         Assert.True(Has(p[0], CaptionAmount, Color.Green, 100) && !Has(p[0], CaptionAmount, Color.Red, 100));
         Assert.True(Ink(p[0], new Rectangle(50, 300, 400, 30)) > Ink(plain[0], new Rectangle(50, 300, 400, 30)) * 3 / 2);
+        Assert.True(Ink(p[0], new Rectangle(540, 1099, 200, 25)) > Ink(plain[0], new Rectangle(540, 1099, 200, 25)) * 3 / 2);
         // The Amount field keeps its colour at the new size.
         Assert.True(Ink(p[0], new Rectangle(360, 142, 200, 21)) > Ink(plain[0], new Rectangle(360, 142, 200, 21)) * 3 / 2);
         // The Name field is now blue and right-aligned.
@@ -218,8 +229,8 @@ public class ReportMakerTests : IDisposable
         var red = new Bitmap(10, 10);
         Graphics.FromImage(red).Clear(Color.Red);
         report.AddImage("Logo", red);
+        // Read, change and apply: getInfo's flags apply every value, so the changed one takes.
         ReportMaker.StyleUser_struct rule = report.getInfo(new[] { "Rule" })[0];
-        rule.StyleChange = "11" + new string('0', 33);
         rule.Left = 100;
         rule.Visible = true;
         report.AddStyle(new[] { rule });
@@ -259,6 +270,29 @@ public class ReportMakerTests : IDisposable
         Assert.True(Ink(p[0], new Rectangle(40, 757, 60, 25)) > 0 && Ink(p[0], PageNumber) == 0);
         // Right to left, the left-aligned title ends at the right of its box.
         Assert.True(Ink(p[0], new Rectangle(340, 50, 200, 40)) > 0 && Ink(p[0], new Rectangle(40, 50, 150, 40)) == 0);
+    }
+
+    [Fact]
+    public void AnUnwrittenSettingReadsEmpty()
+    {
+        try
+        {
+            cGet.Reg(true, "ChangePrint", "1");
+            Assert.Equal("1", cGet.Reg(false, "ChangePrint", null));
+            Assert.Equal("", cGet.Reg(false, "AddTableToPrint", null));
+        }
+        finally
+        {
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree("Software\\Velvevia\\Report Maker 2.0", false);
+        }
+    }
+
+    [Fact]
+    public void DayCountCrossesYearsAndAnAddressHasFourParts()
+    {
+        Assert.Equal(60, cVelveviaCode.Calderix_DaysBetween2Date(2020, 12, 1, 0, 0, 0, 2021, 2, 1, 0, 0, 0, true));
+        Assert.False(cVelveviaCode.Calderix_IP_Check("192.168.1"));
+        Assert.True(cVelveviaCode.Calderix_IP_Check("192.168.1.0"));
     }
 
     [Fact]

@@ -6,8 +6,8 @@ using Microsoft.Win32;
 internal class cGet
 {
     /// <summary>
-    /// Fills every date and time field of cStructure.myDate from the clock. Each call reads the
-    /// clock again, so fields set near midnight or a second boundary can disagree by one unit.
+    /// Fills every date and time field of cStructure.myDate from the clock, read once in UTC and
+    /// once in local time, so that the fields agree near midnight or a second boundary.
     /// </summary>
     public static void DateLocal()
     {
@@ -15,11 +15,13 @@ internal class cGet
         string text_2;
         string text_3;
         GregorianCalendar gregorianCalendar = new GregorianCalendar();
-        int year = gregorianCalendar.GetYear(DateTime.UtcNow);
+        DateTime utcNow = DateTime.UtcNow;
+        DateTime now = DateTime.Now;
+        int year = gregorianCalendar.GetYear(utcNow);
         text_ = year.ToString();
-        int month = gregorianCalendar.GetMonth(DateTime.UtcNow);
+        int month = gregorianCalendar.GetMonth(utcNow);
         text_2 = month.ToString();
-        int dayOfMonth = gregorianCalendar.GetDayOfMonth(DateTime.UtcNow);
+        int dayOfMonth = gregorianCalendar.GetDayOfMonth(utcNow);
         text_3 = dayOfMonth.ToString();
         // Pads day and month to two digits, so "2024/3/5" becomes "2024/03/05" and every date has
         // the fixed form yyyy/MM/dd.
@@ -34,11 +36,11 @@ internal class cGet
         // DateU is taken from UTC and DateG from local time, so the two can differ by a day near
         // midnight.
         cStructure.myDate.DateU = text_ + "/" + text_2 + "/" + text_3;
-        int year2 = gregorianCalendar.GetYear(DateTime.Now);
+        int year2 = gregorianCalendar.GetYear(now);
         text_ = year2.ToString();
-        int month2 = gregorianCalendar.GetMonth(DateTime.Now);
+        int month2 = gregorianCalendar.GetMonth(now);
         text_2 = month2.ToString();
-        int dayOfMonth2 = gregorianCalendar.GetDayOfMonth(DateTime.Now);
+        int dayOfMonth2 = gregorianCalendar.GetDayOfMonth(now);
         text_3 = dayOfMonth2.ToString();
         if (text_3.Length != 2)
         {
@@ -51,11 +53,11 @@ internal class cGet
         cStructure.myDate.DateG = text_ + "/" + text_2 + "/" + text_3;
         // The Hijri date uses local time, like DateG, not UTC.
         UmAlQuraCalendar umAlQuraCalendar = new UmAlQuraCalendar();
-        int year3 = umAlQuraCalendar.GetYear(DateTime.Now);
+        int year3 = umAlQuraCalendar.GetYear(now);
         text_ = year3.ToString();
-        int month3 = umAlQuraCalendar.GetMonth(DateTime.Now);
+        int month3 = umAlQuraCalendar.GetMonth(now);
         text_2 = month3.ToString();
-        int dayOfMonth3 = umAlQuraCalendar.GetDayOfMonth(DateTime.Now);
+        int dayOfMonth3 = umAlQuraCalendar.GetDayOfMonth(now);
         text_3 = dayOfMonth3.ToString();
         if (text_3.Length != 2)
         {
@@ -66,11 +68,11 @@ internal class cGet
             text_2 = "0" + text_2;
         }
         cStructure.myDate.DateH = text_ + "/" + text_2 + "/" + text_3;
-        cStructure.myDate.TimeU = string.Format("{0:HH:mm:ss}", DateTime.UtcNow);
+        cStructure.myDate.TimeU = string.Format("{0:HH:mm:ss}", utcNow);
         // "t" gives only the first character of the current culture's AM/PM designator.
-        cStructure.myDate.TimeLong = string.Format("{0:hh:mm:ss t}", DateTime.Now);
-        cStructure.myDate.TimeLong24 = string.Format("{0:HH:mm:ss}", DateTime.Now);
-        cStructure.myDate.TimeShort = string.Format("{0:HH:mm}", DateTime.Now);
+        cStructure.myDate.TimeLong = string.Format("{0:hh:mm:ss t}", now);
+        cStructure.myDate.TimeLong24 = string.Format("{0:HH:mm:ss}", now);
+        cStructure.myDate.TimeShort = string.Format("{0:HH:mm}", now);
     }
 
     public static void DateNow(bool UmAlQuraCalendar)
@@ -128,27 +130,27 @@ internal class cGet
             if (nName == "LastFileRemember")
             {
                 // Convert.ToString returns an empty string when the value comes back null.
-                value = Convert.ToString(Registry.GetValue(subKey, "LastFileRemember", RegistryValueKind.DWord));
+                value = Convert.ToString(Registry.GetValue(subKey, "LastFileRemember", null));
             }
             if (nName == "LastFileRememberPath")
             {
-                value = Convert.ToString(Registry.GetValue(subKey, "LastFileRememberPath", RegistryValueKind.String));
+                value = Convert.ToString(Registry.GetValue(subKey, "LastFileRememberPath", null));
             }
             if (nName == "ChangePrint")
             {
-                value = Convert.ToString(Registry.GetValue(subKey, "ChangePrint", RegistryValueKind.DWord));
+                value = Convert.ToString(Registry.GetValue(subKey, "ChangePrint", null));
             }
             if (nName == "AddTableToPrint")
             {
-                value = Convert.ToString(Registry.GetValue(subKey, "AddTableToPrint", RegistryValueKind.DWord));
+                value = Convert.ToString(Registry.GetValue(subKey, "AddTableToPrint", null));
             }
             if (nName == "PrintZoomPortrait")
             {
-                value = Convert.ToString(Registry.GetValue(subKey, "PrintZoomPortrait", RegistryValueKind.DWord));
+                value = Convert.ToString(Registry.GetValue(subKey, "PrintZoomPortrait", null));
             }
             if (nName == "PrintZoomLandscape")
             {
-                value = Convert.ToString(Registry.GetValue(subKey, "PrintZoomLandscape", RegistryValueKind.DWord));
+                value = Convert.ToString(Registry.GetValue(subKey, "PrintZoomLandscape", null));
             }
         }
         return value;
@@ -166,11 +168,17 @@ internal class cGet
             {
                 if (delAll)
                 {
-                    Registry.CurrentUser.OpenSubKey("Software\\Velvevia\\Report Maker 2.0", true).DeleteSubKey("LastDocuments");
+                    using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\Velvevia\\Report Maker 2.0", true))
+                    {
+                        key.DeleteSubKey("LastDocuments");
+                    }
                 }
                 else
                 {
-                    Registry.CurrentUser.OpenSubKey("Software\\Velvevia\\Report Maker 2.0\\LastDocuments", true).DeleteValue(_path);
+                    using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\Velvevia\\Report Maker 2.0\\LastDocuments", true))
+                    {
+                        key.DeleteValue(_path);
+                    }
                 }
                 return result;
             }
@@ -189,7 +197,7 @@ internal class cGet
         }
         // Reads by value name, so _path here must be the file name stored by the add branch, not
         // the full path.
-        return Convert.ToString(Registry.GetValue(subKey, _path, RegistryValueKind.String));
+        return Convert.ToString(Registry.GetValue(subKey, _path, null));
     }
 
     /// <summary>
@@ -206,6 +214,7 @@ internal class cGet
             {
                 arrayList.Add(item);
             }
+            registryKey.Close();
         }
         catch
         {

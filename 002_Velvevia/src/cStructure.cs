@@ -676,14 +676,14 @@ internal class cStructure
     }
  
     /// <summary>
-    /// Copies count ints into a byte array. Each value must be 0..255, or Convert.ToByte throws
-    /// OverflowException.
+    /// Copies count ints, from index c of b, into a byte array. Each value must be 0..255, or
+    /// Convert.ToByte throws OverflowException.
     /// </summary>
     public byte[] ConvertToBytes(int count, int[] b, int c)
     {
         int e;
         byte[] a = new byte[count];
-        for (e = c; e < count; e++)
+        for (e = 0; e < count; e++)
         {
             a[e] = Convert.ToByte(b[c + e]);
         }
@@ -779,7 +779,7 @@ internal class cStructure
     /// Fits a source bitmap into a box of FF's size, filled first with BackColor. FF's float width
     /// and height are cut down to whole pixels, so a box 10.9 wide gives a 10-pixel bitmap. For
     /// AutoSize, Zoom and any unknown mode the source bitmap object itself is returned and the new
-    /// canvas is dropped, so callers must not dispose the result on the view that it is always a
+    /// canvas is disposed, so callers must not dispose the result on the view that it is always a
     /// fresh copy.
     /// </summary>
     public Bitmap imgSizeMode_OfBitMap(Bitmap BmpOrgenal, RectangleF FF, int SizeMode, int BackColor)
@@ -799,6 +799,8 @@ internal class cStructure
                 Grp.DrawImage(BmpOrgenal, 0, 0, FF.Width, FF.Height);
                 break;
             case (int) cStructure.PictureSizeMode.AutoSize:
+                Grp.Dispose();
+                Bmp.Dispose();
                 Bmp = BmpOrgenal;
                 break;
             case (int) cStructure.PictureSizeMode.CenterImage:
@@ -811,12 +813,17 @@ internal class cStructure
                 Grp.DrawImage(BmpOrgenal, FF.X, FF.Y, BmpOrgenal.Width, BmpOrgenal.Height);
                 break;
             case (int) cStructure.PictureSizeMode.Zoom:
+                Grp.Dispose();
+                Bmp.Dispose();
                 Bmp = BmpOrgenal;
                 break;
             default:
+                Grp.Dispose();
+                Bmp.Dispose();
                 Bmp = BmpOrgenal;
                 break;
         }
+        Grp.Dispose();
         return Bmp;
     }
 
@@ -1006,6 +1013,8 @@ internal class cStructure
         x2 = (short)(100 - y2);
         g.FillRectangle(Brushes.Green, 10, y1, 20, x1);
         g.FillRectangle(Brushes.Red, 50, y2, 20, x2);
+        p.Dispose();
+        g.Dispose();
 
         return m_MyBmp;
     }

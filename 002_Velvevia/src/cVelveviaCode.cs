@@ -904,11 +904,12 @@ internal class cVelveviaCode
         TimeSpan MyDate = EndDate - startDate;
         int Datee = MyDate.Days;
 
-        // In UmAlQura mode, one day is taken off for each month crossed forward. Example: 40 days
-        // over 2 months gives 38. No adjustment is made when the months run backward.
+        // In UmAlQura mode, one day is taken off for each month crossed forward, counted across
+        // years. Example: 40 days over 2 months gives 38. No adjustment is made when the months run
+        // backward.
         if ( UmAlQuraCalendar == true )
         {
-            int mMonth = EndM - startM;
+            int mMonth = (EndY - startY) * 12 + EndM - startM;
             if (mMonth != 0 && mMonth > 0)
             {
                 Datee = Datee - mMonth;
@@ -918,17 +919,17 @@ internal class cVelveviaCode
     }
     
     /// <summary>
-    /// The return value of SetSystemTime is discarded, so a refused or failed clock change goes
-    /// unreported to the caller.
+    /// Returns false when SetSystemTime refuses or fails the clock change.
     /// </summary>
-    public static void Calderix_ChangeSystem_DateTime( Calderix_SystemTime iSystemTime)
+    public static bool Calderix_ChangeSystem_DateTime( Calderix_SystemTime iSystemTime)
     {
-        SetSystemTime(ref iSystemTime);
+        return SetSystemTime(ref iSystemTime) != 0;
     }
 
     /// <summary>
-    /// Requires the first three octets to be 1 to 255 and the last to be 0 to 255. More than four
-    /// parts, or any part that is not a number, gives false through the catch.
+    /// Requires four parts, the first three octets 1 to 255 and the last 0 to 255. More than four
+    /// parts, or any part that is not a number, gives false through the catch, and fewer than
+    /// four give false after the loop.
     /// </summary>
     public static bool Calderix_IP_Check(string IP)
     {
@@ -947,6 +948,10 @@ internal class cVelveviaCode
                     Bo = false;
                 }
                 Countring += 1;
+            }
+            if (Countring != 4)
+            {
+                Bo = false;
             }
         }
         catch
@@ -1003,7 +1008,7 @@ internal class cVelveviaCode
         }
         catch
         {
-            IP = "0.0.0.0";
+            return Calderix_IP_ReturnToMask("0.0.0.0");
         }
         return rMask;
     }

@@ -226,8 +226,6 @@ namespace Velvevia {
                 if (Style[i].Visible == true)
                 {
                     // Flag 0 mirrors Visible. Style[i].StyleChange must be non-null and non-empty.
-                    // Structs returned by getInfo carry "" and so throw here unless the caller
-                    // fills the string first.
                     AddRangetext[i_Start].StyleChange="1" + Style[i].StyleChange.Substring(1);
                 }
                 else
@@ -755,9 +753,9 @@ namespace Velvevia {
                         {
                             styles[i].Name = cF_Class.TW_Control[j].Name;
                             styles[i].Type = (ReportMaker.ControlType)cF_Class.TW_Control[j].Type;
-                            // Empty, not a 35-character flag string, so the struct must be given
-                            // flags before it is passed to AddStyle.
-                            styles[i].StyleChange = "";
+                            // Every flag set, so that AddStyle applies the values read here and
+                            // any that the caller changes.
+                            styles[i].StyleChange = new string('1', StyleDefaultAdd.Length);
                             styles[i].Visible = cF_Class.TW_Control[j].Visible;
                             styles[i].Left = cF_Class.TW_Control[j].Left;
                             styles[i].Top = cF_Class.TW_Control[j].Top;

@@ -134,12 +134,12 @@ namespace Velvevia
             PrintDialog MyPrintDialog = new PrintDialog();
 
 
-            // When no printer name is given, the user chooses one. The dialog result is not
-            // checked, so the settings are used even if the dialog is cancelled.
+            // When no printer name is given, the user chooses one; cancelling the dialog cancels
+            // the preview or print.
             if ((PrinterName == "") || (PrinterName == null))
             {
                 MyPrintDialog = new PrintDialog();
-                MyPrintDialog.ShowDialog();
+                if (MyPrintDialog.ShowDialog() != DialogResult.OK) { return; }
                 MyPrintDocument.PrinterSettings = MyPrintDialog.PrinterSettings;
             }
             else
@@ -156,7 +156,7 @@ namespace Velvevia
                 {
                     MessageBox.Show("يوجد خطأ...الرجاء مراجعة اعدادات الطباعة من البرنامج " + Environment.NewLine + ex.Message, "Velvevia ReportMaker", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     MyPrintDialog = new PrintDialog();
-                    MyPrintDialog.ShowDialog();
+                    if (MyPrintDialog.ShowDialog() != DialogResult.OK) { return; }
                     MyPrintDocument.PrinterSettings = MyPrintDialog.PrinterSettings;
                 }
             }
@@ -236,6 +236,8 @@ namespace Velvevia
                     // The page height is read again after the custom paper size is set, so that
                     // the layout follows the new length.
                     TW_File.Height = (short)MyPrintDocument.DefaultPageSettings.PrintableArea.Height;
+                    // Mono leaves PrintableArea empty; there the new paper's length is the page's.
+                    if (TW_File.Height == 0) { TW_File.Height = (short)TotalNewHeight; }
                 }
 
                 // A direct print skips the preview dialog, and the dialog is never shown.
@@ -589,9 +591,11 @@ namespace Velvevia
                             // the rectangle that imgSizeMode returns.
                             if ((TW_Control[u].Type == cStructure.ControlType.Image) && (TW_Control[u].Image != null))
                             {
-                                Bitmap img = new Bitmap(TW_Control[u].Image, TW_Control[u].Image.Width, TW_Control[u].Image.Height);
-                                img = s.imgSizeMode_OfBitMap(img, rect, TW_Control[u].ImageSizeMode, TW_Control[u].BackColor1);
+                                Bitmap copy = new Bitmap(TW_Control[u].Image, TW_Control[u].Image.Width, TW_Control[u].Image.Height);
+                                Bitmap img = s.imgSizeMode_OfBitMap(copy, rect, TW_Control[u].ImageSizeMode, TW_Control[u].BackColor1);
                                 e.Graphics.DrawImage(TW_Control[u].Image, s.imgSizeMode(TW_Control[u].Image.Width, TW_Control[u].Image.Height, rect, TW_Control[u].ImageSizeMode));
+                                img.Dispose();
+                                copy.Dispose();
                             }
 
                             if ((TW_Control[u].Type == cStructure.ControlType.Chart))
@@ -844,9 +848,11 @@ namespace Velvevia
 
                                 if ((TW_Control[u].Type == cStructure.ControlType.Image) && (TW_Control[u].Image != null))
                                 {
-                                    Bitmap img = new Bitmap(TW_Control[u].Image, TW_Control[u].Image.Width, TW_Control[u].Image.Height);
-                                    img = s.imgSizeMode_OfBitMap(img, rect, TW_Control[u].ImageSizeMode, TW_Control[u].BackColor1);
+                                    Bitmap copy = new Bitmap(TW_Control[u].Image, TW_Control[u].Image.Width, TW_Control[u].Image.Height);
+                                    Bitmap img = s.imgSizeMode_OfBitMap(copy, rect, TW_Control[u].ImageSizeMode, TW_Control[u].BackColor1);
                                     e.Graphics.DrawImage(TW_Control[u].Image, s.imgSizeMode(TW_Control[u].Image.Width, TW_Control[u].Image.Height, rect, TW_Control[u].ImageSizeMode));
+                                    img.Dispose();
+                                    copy.Dispose();
                                 }
 
                                 // Image fields are read from the row as bytes and decoded. A
@@ -858,9 +864,13 @@ namespace Velvevia
                                     System.IO.MemoryStream ms = new System.IO.MemoryStream(by);
                                     System.Drawing.Image im = System.Drawing.Image.FromStream(ms);
 
-                                    Bitmap img = new Bitmap(im, im.Width, im.Height);
-                                    img = s.imgSizeMode_OfBitMap(img, rect, TW_Control[u].ImageSizeMode, TW_Control[u].BackColor1);
+                                    Bitmap copy = new Bitmap(im, im.Width, im.Height);
+                                    Bitmap img = s.imgSizeMode_OfBitMap(copy, rect, TW_Control[u].ImageSizeMode, TW_Control[u].BackColor1);
                                     e.Graphics.DrawImage(img, s.imgSizeMode(img.Width, img.Height, rect, TW_Control[u].ImageSizeMode));
+                                    img.Dispose();
+                                    copy.Dispose();
+                                    im.Dispose();
+                                    ms.Dispose();
                                 }
 
                                 if ((TW_Control[u].Type == cStructure.ControlType.Chart))
@@ -1114,9 +1124,11 @@ namespace Velvevia
 
                                 if ((TW_Control[u].Type == cStructure.ControlType.Image) && (TW_Control[u].Image != null))
                                 {
-                                    Bitmap img = new Bitmap(TW_Control[u].Image, TW_Control[u].Image.Width, TW_Control[u].Image.Height);
-                                    img = s.imgSizeMode_OfBitMap(img, rect, TW_Control[u].ImageSizeMode, TW_Control[u].BackColor1);
+                                    Bitmap copy = new Bitmap(TW_Control[u].Image, TW_Control[u].Image.Width, TW_Control[u].Image.Height);
+                                    Bitmap img = s.imgSizeMode_OfBitMap(copy, rect, TW_Control[u].ImageSizeMode, TW_Control[u].BackColor1);
                                     e.Graphics.DrawImage(TW_Control[u].Image, s.imgSizeMode(TW_Control[u].Image.Width, TW_Control[u].Image.Height, rect, TW_Control[u].ImageSizeMode));
+                                    img.Dispose();
+                                    copy.Dispose();
                                 }
 
                                 if ((TW_Control[u].Type == cStructure.ControlType.Chart))
