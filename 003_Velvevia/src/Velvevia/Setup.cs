@@ -891,7 +891,7 @@ namespace Velvevia
                 int bytesReturned = cIniFile.GetPrivateProfileSection(section, returnedString, 2048, fileName);
                 for (int i = 0; i < (bytesReturned - 1); i++)
                 {
-                    sb.Append((Char)System.Runtime.InteropServices.Marshal.ReadByte(new IntPtr((int)returnedString + i)));
+                    sb.Append((Char)System.Runtime.InteropServices.Marshal.ReadByte(returnedString, i));
                 }
 
             }
@@ -1065,10 +1065,10 @@ namespace Velvevia
             public ushort wMilliseconds;
         }
 
-        [DllImport("coredll.dll")]
+        [DllImport("kernel32.dll")]
         static extern void GetSystemTime(ref SYSTEMTIME lpSystemTime);
 
-        [DllImport("coredll.dll")]
+        [DllImport("kernel32.dll")]
         static extern uint SetSystemTime(ref SYSTEMTIME lpSystemTime);
 
         private void GetTime()
@@ -1085,7 +1085,11 @@ namespace Velvevia
             SYSTEMTIME st = new SYSTEMTIME();
 
             GetSystemTime(ref st);
-            st.wHour = (ushort)(st.wHour + 1);
+            DateTime t = new DateTime(st.wYear, st.wMonth, st.wDay, st.wHour, st.wMinute, st.wSecond).AddHours(1);
+            st.wYear = (ushort)t.Year;
+            st.wMonth = (ushort)t.Month;
+            st.wDay = (ushort)t.Day;
+            st.wHour = (ushort)t.Hour;
 
             SetSystemTime(ref st);
 

@@ -9,15 +9,16 @@ namespace Velvevia
     public class cCM
     {
         /// <summary>
-        /// Uses the Gregorian calendar in UTC. Month 3 and day 7 become "03" and "07". Each part
-        /// reads the clock separately, so a call at midnight can mix days.
+        /// Uses the Gregorian calendar in UTC. Month 3 and day 7 become "03" and "07". The clock is
+        /// read once, so a call at midnight cannot mix days.
         /// </summary>
         public static string getDateG()
         {
             GregorianCalendar f = new GregorianCalendar();
-            string b = f.GetYear(DateTime.UtcNow).ToString();
-            string c = f.GetMonth(DateTime.UtcNow).ToString();
-            string d = f.GetDayOfMonth(DateTime.UtcNow).ToString();
+            DateTime now = DateTime.UtcNow;
+            string b = f.GetYear(now).ToString();
+            string c = f.GetMonth(now).ToString();
+            string d = f.GetDayOfMonth(now).ToString();
 
             if (d.Length != 2)
             {
@@ -38,9 +39,10 @@ namespace Velvevia
         public static string getDateH()
         {
             UmAlQuraCalendar f = new UmAlQuraCalendar();
-            string b = f.GetYear(DateTime.Now).ToString();
-            string c = f.GetMonth(DateTime.Now).ToString();
-            string d = f.GetDayOfMonth(DateTime.Now).ToString();
+            DateTime now = DateTime.Now;
+            string b = f.GetYear(now).ToString();
+            string c = f.GetMonth(now).ToString();
+            string d = f.GetDayOfMonth(now).ToString();
             if (d.Length != 2)
             {
                 d = "0" + d;

@@ -527,10 +527,9 @@ namespace Velvevia
                 return true;
             }
             Error_BoforFinsth(array[0] + Environment.NewLine + array[1] + Environment.NewLine + array[2] + Environment.NewLine + array[3] + Environment.NewLine + array[4] + Environment.NewLine + array[5] + Environment.NewLine + array[6] + Environment.NewLine + array[7] + Environment.NewLine + array[8]);
-            // The error page is already shown by Error_BoforFinsth. This relative step of 6 clamps
-            // to page 5 again.
+            // The error page and its message are already shown by Error_BoforFinsth. This relative
+            // step of 6 clamps to page 5 again.
             MovePanel(6);
-            MessageBox.Show("عفوا فشل التنصيب", Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return false;
         }
 
@@ -683,7 +682,7 @@ namespace Velvevia
                 try
                 {
                     string contents = "";
-                    contents = "del " + MyTempPath + "\\*.* /q/s";
+                    contents = "del \"" + MyTempPath + "\\*.*\" /q/s";
                     File.AppendAllText(path, contents);
                     Process.Start(path, " wait");
                 }
