@@ -243,8 +243,9 @@ namespace TelleNix
             if(fi.Exists)
             
             {
+                FileStream str=null;
                 try{
-            FileStream str=new FileStream(th,FileMode.Open,FileAccess.Read);
+            str=new FileStream(th,FileMode.Open,FileAccess.Read);
             BinaryReader lst=new BinaryReader(str);
             byte[] buf= f(tw.num[146],tw.num,0);
             byte[] b1=new byte[buf.Length];
@@ -265,7 +266,7 @@ namespace TelleNix
             if(!Equality(b1,buf)){
                     return null;}
             }catch{
-            
+            if(str!=null)str.Close();
             }}
             return v;
         }
@@ -341,8 +342,9 @@ namespace TelleNix
             tw.Image_Structure[] im3=new tw.Image_Structure[100];
             int ImageMain_Struct_Size=Marshal.SizeOf(typeof(tw.ImageMain_Structure));
             int Image_Struct_Size=Marshal.SizeOf(typeof(tw.Image_Structure));
+            FileStream str=null;
             try{
-            FileStream str=new FileStream(MyPath,FileMode.Open,FileAccess.Read);
+            str=new FileStream(MyPath,FileMode.Open,FileAccess.Read);
             BinaryReader lst=new BinaryReader(str);
             byte[] buf= f(tw.num[146],tw.num,0);
             byte[] b1=new byte[buf.Length];
@@ -354,6 +356,7 @@ namespace TelleNix
             GCHandle handle=GCHandle.Alloc(b0,GCHandleType.Pinned);
             im2=(tw.ImageMain_Structure)Marshal.PtrToStructure(handle.AddrOfPinnedObject(),
                 typeof(tw.ImageMain_Structure));
+            handle.Free();
             im.ProductName=im2.ProductName;
             im.ProductID=im2.ProductID;
             im.fileCount=im2.fileCount;
@@ -369,6 +372,7 @@ namespace TelleNix
                 GCHandle handle2=GCHandle.Alloc(b0,GCHandleType.Pinned);
                 im.image[m]=(tw.Image_Structure)Marshal.PtrToStructure(handle2.AddrOfPinnedObject(),
                     typeof(tw.Image_Structure));
+                handle2.Free();
                 // Fixed-size marshalled strings are padded with NULs, which must be stripped
                 // before names are compared.
                 im.image[m].Name=im.image[m].Name.Replace("\0","");
@@ -379,6 +383,7 @@ namespace TelleNix
             }catch(Exception)
             {
                 im.image=null;
+                if(str!=null)str.Close();
             }
             if(im.Name!="RPL"||im.Version!=1||im.ProductID!=int.Parse(fix[0])||im.ProductName!=fix[1])
             {
@@ -407,6 +412,7 @@ namespace TelleNix
             {
             FileStream str=new FileStream(MyPath,FileMode.Open,FileAccess.Read);
             BinaryReader lst=new BinaryReader(str);
+            try{
             int ImageMain_Struct_Size=Marshal.SizeOf(typeof(tw.ImageMain_Structure));
             int Image_Struct_Size=Marshal.SizeOf(typeof(tw.Image_Structure));
 
@@ -427,8 +433,10 @@ namespace TelleNix
                     t=Image.FromStream(mst);
                 }
             }
+            }finally{
             lst.Close();
             str.Close();
+            }
             }
             }
             return t;
@@ -451,6 +459,7 @@ namespace TelleNix
             {
             FileStream str=new FileStream(MyPath,FileMode.Open,FileAccess.Read);
             BinaryReader lst=new BinaryReader(str);
+            try{
             int ImageMain_Struct_Size=Marshal.SizeOf(typeof(tw.ImageMain_Structure));
             int Image_Struct_Size=Marshal.SizeOf(typeof(tw.Image_Structure));
 
@@ -466,8 +475,10 @@ namespace TelleNix
                     t=new MemoryStream(b1);
                 }
             }
+            }finally{
             lst.Close();
             str.Close();
+            }
             }
             }
             return t;
@@ -540,6 +551,7 @@ namespace TelleNix
                 int val = subkey.GetValueNames().Length;
                 int sval = subkey.GetSubKeyNames().Length;
                 return1 = true;
+                subkey.Close();
             }
             catch { };
                     
@@ -549,6 +561,7 @@ namespace TelleNix
                 int val = subkey.GetValueNames().Length;
                 int sval = subkey.GetSubKeyNames().Length;
                 CurrentUser = true;
+                subkey.Close();
             }
             catch { };
             return return1;
@@ -609,7 +622,7 @@ namespace TelleNix
             // Files 2
             try{
                 SynfigPath = Application.StartupPath;
-                if (File.Exists(SynfigPath))
+                if (Directory.Exists(SynfigPath))
                     Directory.Delete(SynfigPath);
             }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
             // DataReg
@@ -618,7 +631,7 @@ namespace TelleNix
             mykey = Registry.CurrentUser.OpenSubKey(SubKeyUninstall1, true);
             try
             {
-                mykey.DeleteSubKeyTree(tw.pr.RTitle);
+                mykey.DeleteSubKeyTree(tw.pr.RTitle,false);
                 mykey.Close();
             }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
             // All-users mode clears RSCP\RSC in both the native and WOW6432Node views of
@@ -628,13 +641,13 @@ namespace TelleNix
                 try
                 {
                     mykey = Registry.LocalMachine.OpenSubKey("software\\"+tw.pr.RSCP, true);
-                    mykey.DeleteSubKeyTree(tw.pr.RSC);
+                    mykey.DeleteSubKeyTree(tw.pr.RSC,false);
                     mykey.Close();
                 }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
                 try
                 {
             mykey = Registry.LocalMachine.OpenSubKey("software\\WOW6432Node\\"+tw.pr.RSCP, true);
-            mykey.DeleteSubKeyTree(tw.pr.RSC);
+            mykey.DeleteSubKeyTree(tw.pr.RSC,false);
             mykey.Close();
                 }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
             }else
@@ -642,7 +655,7 @@ namespace TelleNix
                 try
                 {
             mykey = Registry.CurrentUser.OpenSubKey("software\\"+tw.pr.RSCP, true);
-            mykey.DeleteSubKeyTree(tw.pr.RSC);
+            mykey.DeleteSubKeyTree(tw.pr.RSC,false);
             mykey.Close();
                 }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
             
@@ -653,14 +666,14 @@ namespace TelleNix
                 try{
             SubKeyUninstall1 = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\";
             mykey = Registry.LocalMachine.OpenSubKey(SubKeyUninstall1, true);
-            mykey.DeleteSubKeyTree(tw.pr.Company+" "+tw.pr.PFolder);
+            mykey.DeleteSubKeyTree(tw.pr.Company+" "+tw.pr.PFolder,false);
             mykey.Close();
                 }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
                 try
                 {
             SubKeyUninstall1 = "SOFTWARE\\WOW6432Node\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\";
             mykey = Registry.LocalMachine.OpenSubKey(SubKeyUninstall1, true);
-            mykey.DeleteSubKeyTree(tw.pr.Company+" "+tw.pr.PFolder);
+            mykey.DeleteSubKeyTree(tw.pr.Company+" "+tw.pr.PFolder,false);
             mykey.Close();
                 }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
             }else
@@ -668,7 +681,7 @@ namespace TelleNix
                 try{
             SubKeyUninstall1 = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\";
             mykey = Registry.CurrentUser.OpenSubKey(SubKeyUninstall1, true);
-            mykey.DeleteSubKeyTree(tw.pr.Company+" "+tw.pr.PFolder);
+            mykey.DeleteSubKeyTree(tw.pr.Company+" "+tw.pr.PFolder,false);
             mykey.Close();
                 }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
             }
