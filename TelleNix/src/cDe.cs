@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;

@@ -1,10 +1,5 @@
-using Microsoft.Win32;
 using System;
-using System.Drawing.Drawing2D;
-using System.Resources;
 using System.Windows.Forms;
-using System.Management;
-using IWshRuntimeLibrary;
 
 namespace VelteNo
 {

@@ -1,14 +1,3 @@
-using System.Drawing.Printing;
-using System.Drawing.Imaging;
-using System.Windows.Forms;
-using System.Drawing.Drawing2D;
-using System.IO.Ports;
-using System.Drawing.Text;
-using System.Net.NetworkInformation;
-using System.ComponentModel.Design;
-using System.ComponentModel.Design.Serialization;
-using System.Windows.Forms.Design;
-
 namespace Velvevia
 {
     /*

@@ -1,16 +1,12 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Windows.Forms;
 using System.Threading;
 using System.IO;
 using System.Diagnostics;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using System.Management;
 using System.Security.Cryptography;
 using System.Text;
-using System.Data;
 
 namespace Velvevia
 {

@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.IO;
-using System.Management;
 using System.Runtime.InteropServices;
-using Microsoft.Win32;
 
 namespace Velvevia
 {
