@@ -147,18 +147,18 @@ public class UninstallTests : IDisposable
         try
         {
             PackagingTool.WritePackage(Package.SampleProduct, dir);
-            Assert.True(new uninstall::TelleNix.cDe(uninstall::tw.num[146], true).Lo);
+            Assert.True(new uninstall::TelleNix.Uninstaller(uninstall::tw.num[146], true).Loaded);
             string[] rsf = { "7", "SampleApp", "OtherFolder", "SampleAppKey", "SampleSoftLicence" };
             PackagingTool.WriteDescriptor(Path.Combine(dir, "prd.rsf"), rsf.Concat(Enumerable.Repeat("", 11)).ToArray());
-            Assert.False(new uninstall::TelleNix.cDe(uninstall::tw.num[146], true).Lo);
+            Assert.False(new uninstall::TelleNix.Uninstaller(uninstall::tw.num[146], true).Loaded);
             File.Delete(Path.Combine(dir, "prd.rsf"));
-            Assert.False(new uninstall::TelleNix.cDe(uninstall::tw.num[146], true).Lo);
-            Assert.False(new uninstall::TelleNix.cDe(uninstall::tw.num[146], false).Lo);
+            Assert.False(new uninstall::TelleNix.Uninstaller(uninstall::tw.num[146], true).Loaded);
+            Assert.False(new uninstall::TelleNix.Uninstaller(uninstall::tw.num[146], false).Loaded);
             // Alone in an empty folder: no descriptor, so tw.pr.h is null as on a fresh start.
             File.Delete(Path.Combine(dir, "prd.vpd"));
             uninstall::tw.pr.h = null;
-            Assert.False(new uninstall::TelleNix.cDe(uninstall::tw.num[146], true).Lo);
-            Assert.False(new uninstall::TelleNix.cDe(uninstall::tw.num[146], false).Lo);
+            Assert.False(new uninstall::TelleNix.Uninstaller(uninstall::tw.num[146], true).Loaded);
+            Assert.False(new uninstall::TelleNix.Uninstaller(uninstall::tw.num[146], false).Loaded);
         }
         finally
         {

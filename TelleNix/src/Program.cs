@@ -10,17 +10,17 @@ namespace TelleNix
         /// </summary>
         static void Main()
         {
-            cDe uninstall = new cDe(tw.num[146], true);
-            if (!uninstall.Lo)
+            Uninstaller uninstall = new Uninstaller(tw.num[146], true);
+            if (!uninstall.Loaded)
             {
-                uninstall = new cDe(tw.num[146], false);
+                uninstall = new Uninstaller(tw.num[146], false);
             }
-            if (!uninstall.Lo)
+            if (!uninstall.Loaded)
             {
                 MessageBox.Show("عفوا .. ملفات البرنامج مفقودة أو معطوبة\r\nSorry.. the program files are missing or damaged", "Uninstall", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            uninstall.cDa();
+            uninstall.Remove();
         }
     }
 }

@@ -7,32 +7,32 @@ using Microsoft.Win32;
 
 namespace TelleNix
 {
-	class cDe
+	class Uninstaller
 	{
-        public bool Lo;
+        public bool Loaded;
         public Image AppLogo;
         public Icon AppIcon;
 
         public bool all;
 
-        void lov(int x,int a,int b,int c,string d)
+        void LoadLong(int x,int a,int b,int c,string d)
         {
-            zc(print(tw.com.Substring(9,3)+d,x,a,b,c),false);
+            ReadLongLayout(ReadRecord(tw.com.Substring(9,3)+d,x,a,b,c),false);
         }
-        void lovf(int x,int a,int b,int c,string d)
+        void LoadShort(int x,int a,int b,int c,string d)
         {
-            zcf(print(tw.com.Substring(9,4)+d,x,a,b,c),false);
+            ReadShortLayout(ReadRecord(tw.com.Substring(9,4)+d,x,a,b,c),false);
         }
         /// <summary>
         /// Fills tw.pr from the record layout that sets LK. The record must have exactly
-        /// tw.num[144] fields. Any parse or index failure returns false with Lo false, but fields
+        /// tw.num[144] fields. Any parse or index failure returns false with Loaded false, but fields
         /// assigned before the failure stay in tw.pr.
         /// </summary>
-        bool zc(string[] v,bool sm)
+        bool ReadLongLayout(string[] v,bool sm)
         {
             tw.pr.LK=true;
             bool a=false;
-			Lo=false;
+			Loaded=false;
             if(v!=null && v.Length==tw.num[144])
             {
                 try{
@@ -106,7 +106,7 @@ namespace TelleNix
                 for( int i=0;i<sr;i++)
                     tw.pr.f[i]=v[200-20+1+i];
                 a=true;
-                Lo=true;
+                Loaded=true;
                 }catch(Exception)
                 {
                 
@@ -119,11 +119,11 @@ namespace TelleNix
         /// Shorter layout with exactly tw.num[143] fields. It has no e list, and f is always left
         /// empty.
         /// </summary>
-        bool zcf(string[] v,bool sm)
+        bool ReadShortLayout(string[] v,bool sm)
         {
             tw.pr.LK=false;
             bool a=false;
-			Lo=false;
+			Loaded=false;
             if(v!=null && v.Length==tw.num[143])
             {
                 try{
@@ -192,10 +192,10 @@ namespace TelleNix
             }
             return a;
         }
-        string[] print(string MP,int x,int z,int w,int d)
+        string[] ReadRecord(string MP,int x,int z,int w,int d)
         {
             string[] c;
-            string v=get(MP,x,z,w);
+            string v=ReadFile(MP,x,z,w);
             try{
             string n0=v.Substring(0,3);
             // The payload starts with a three-digit hex length. For example, "00C" means the next
@@ -229,9 +229,9 @@ namespace TelleNix
         /// <summary>
         /// Reads a fixed byte header and then c characters from a file under the startup folder.
         /// The header must equal the first tw.num[146] entries of tw.num, otherwise the result is
-        /// null. A missing file or a read error returns an empty string, which print then rejects.
+        /// null. A missing file or a read error returns an empty string, which ReadRecord then rejects.
         /// </summary>
-        string get(string th,int a,int b,int c)
+        string ReadFile(string th,int a,int b,int c)
         {
             string v="";
             if(Application.ProductName=="VelteNo")
@@ -246,17 +246,15 @@ namespace TelleNix
                 try{
             str=new FileStream(th,FileMode.Open,FileAccess.Read);
             BinaryReader lst=new BinaryReader(str);
-            byte[] buf= f(tw.num[146],tw.num,0);
+            byte[] buf= HeaderBytes(tw.num[146],tw.num,0);
             byte[] b1=new byte[buf.Length];
             char[] m= new char[c];
             lst.Read(b1,0,buf.Length);
             lst.Read(m,0,c);
-            char[] M=(char[])m.Clone();
             // Only the first a characters of the strided result are kept, so a must not exceed the
-            // TL passed to fa.
-            char[] m2=(char[])fa(M,a,b,c).Clone();
+            // TL passed to Extract.
+            char[] m2=Extract(m,a,b,c);
             for(int i=0;i<a;i++)
-                //Extract                        
                 {
                 v+=m2[i];
             }
@@ -273,7 +271,7 @@ namespace TelleNix
         /// Copies b[c+i] into a[i] for i from c up to n-1. With c=0 this is simply the first n
         /// entries of b. Convert.ToByte throws if an entry is outside 0..255.
         /// </summary>
-        byte[] f(int n,int[] b,int c)
+        byte[] HeaderBytes(int n,int[] b,int c)
         {
             byte[] a=new byte[n];
             for(int i=c;i<n;i++)
@@ -304,11 +302,11 @@ namespace TelleNix
         /// PFolder. In that case fields 3 and 4 replace the registry key names RSC and RSCP that
         /// were defaulted to the product ID. Any failure keeps those defaults and returns false.
         /// </summary>
-        bool m(int a)
+        bool ReadRsf(int a)
         {
             try{
             string TH=tw.pr.RSF;
-            tw.pr.oiu=print(TH,tw.num[151],tw.num[136],tw.num[155],tw.num[145]);
+            tw.pr.oiu=ReadRecord(TH,tw.num[151],tw.num[136],tw.num[155],tw.num[145]);
             }catch{
             }
             if(tw.pr.oiu!=null)
@@ -328,12 +326,12 @@ namespace TelleNix
             }
         }
         /// <summary>
-        /// The file holds the same byte header as get, then one ImageMain_Structure, then fileCount
+        /// The file holds the same byte header as ReadFile, then one ImageMain_Structure, then fileCount
         /// Image_Structure entries. A null image array is the only failure signal. It is returned
         /// when reading fails or when the name is not "RPL", the version is not 1, or the product
         /// ID and English name differ from fix.
         /// </summary>
-        tw.ImageList_Structure rpp(string MyPath,string[] fix)
+        tw.ImageList_Structure ReadImagePack(string MyPath,string[] fix)
         {
             tw.ImageList_Structure im= new tw.ImageList_Structure();
             try{
@@ -345,7 +343,7 @@ namespace TelleNix
             try{
             str=new FileStream(MyPath,FileMode.Open,FileAccess.Read);
             BinaryReader lst=new BinaryReader(str);
-            byte[] buf= f(tw.num[146],tw.num,0);
+            byte[] buf= HeaderBytes(tw.num[146],tw.num,0);
             byte[] b1=new byte[buf.Length];
             lst.Read(b1,0,buf.Length);
             
@@ -403,7 +401,7 @@ namespace TelleNix
             string[] fix=new string[2];
             fix[0]=tw.pr.PID.ToString();
             fix[1]=tw.pr.NameEN;
-            tw.ImageList_Structure im=rpp(MyPath,fix);
+            tw.ImageList_Structure im=ReadImagePack(MyPath,fix);
             if(im.image!=null)
             {
                 
@@ -451,7 +449,7 @@ namespace TelleNix
             string[] fix=new string[2];
             fix[0]=tw.pr.PID.ToString();
             fix[1]=tw.pr.NameEN;
-            tw.ImageList_Structure im=rpp(MyPath,fix);
+            tw.ImageList_Structure im=ReadImagePack(MyPath,fix);
             if(im.image!=null)
             {
             if(im.fileCount>0)
@@ -483,24 +481,24 @@ namespace TelleNix
             return t;
         }
 		/// <summary>
-		/// zee selects which record layout is loaded. Lo ends up as the result of m, not of the
+		/// longLayout selects which record layout is loaded. Loaded ends up as the result of ReadRsf, not of the
 		/// record load.
 		/// </summary>
-		public cDe(int a,bool zee)
+		public Uninstaller(int a,bool longLayout)
 		{
-			Lo=false;
-            if(zee)
+			Loaded=false;
+            if(longLayout)
             {
-			lov(tw.num[151],tw.num[8+a],tw.num[27+a],tw.num[16+a],tw.com.Substring(24,4));
-			Lo=m(a);
+			LoadLong(tw.num[151],tw.num[8+a],tw.num[27+a],tw.num[16+a],tw.com.Substring(24,4));
+			Loaded=ReadRsf(a);
 			try{AppLogo=getImage("SetupIcon");}catch{}
             try{
 			AppIcon=new Icon(getIcon("IconMain"));
             }catch{}
             }else
             {
-			lovf(tw.num[151],tw.num[8+a],tw.num[27+a],tw.num[15+a],tw.com.Substring(24,4));
-			Lo=m(a);
+			LoadShort(tw.num[151],tw.num[8+a],tw.num[27+a],tw.num[15+a],tw.com.Substring(24,4));
+			Loaded=ReadRsf(a);
 			try{AppLogo=getImage("SetupIcon");}catch{}
             try{
 			AppIcon=new Icon(getIcon("IconMain"));
@@ -513,28 +511,26 @@ namespace TelleNix
         /// value of each search reports the current-user key, and the return value is not used. The
         /// removal steps then run with errors suppressed.
         /// </summary>
-        public void cDa()
+        public void Remove()
         {
-            bool CurrentUser_All= false;
-            bool LocalMachine_x64_32=false;
+            bool userEntry= false;
+            bool userEntryWow6432=false;
             string SubKeySearch1 = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\" + tw.pr.Company + " " + tw.pr.PFolder;
-            SearchSubKeys_LocalMachine(SubKeySearch1, out CurrentUser_All);
+            SearchSubKeys_LocalMachine(SubKeySearch1, out userEntry);
 
             SubKeySearch1 = "SOFTWARE\\WOW6432Node\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\" + tw.pr.Company + " " + tw.pr.PFolder;
-            SearchSubKeys_LocalMachine(SubKeySearch1, out LocalMachine_x64_32);
+            SearchSubKeys_LocalMachine(SubKeySearch1, out userEntryWow6432);
             
-        do{
-        if(CurrentUser_All||LocalMachine_x64_32)
+        if(userEntry||userEntryWow6432)
         {
             all=false;
         }else
         {
             all=true;
         }
-        }while(false);
 
-        cDt(false);
-        cDx(false);
+        RemoveShortcuts(false);
+        RemoveFilesAndSettings(false);
         }
         /// <summary>
         /// OpenSubKey returns null when a key is missing, so the property access throws. Reaching
@@ -542,14 +538,14 @@ namespace TelleNix
         /// </summary>
         bool SearchSubKeys_LocalMachine(string searchKey, out bool CurrentUser)
         {
-            bool return1 = false;
+            bool inLocalMachine = false;
             CurrentUser=false;
             RegistryKey subkey = Registry.LocalMachine.OpenSubKey(searchKey, false);
             try
             {
                 int val = subkey.GetValueNames().Length;
                 int sval = subkey.GetSubKeyNames().Length;
-                return1 = true;
+                inLocalMachine = true;
                 subkey.Close();
             }
             catch { };
@@ -563,67 +559,63 @@ namespace TelleNix
                 subkey.Close();
             }
             catch { };
-            return return1;
+            return inLocalMachine;
         }
         /// <summary>
         /// With all set, removes the shortcuts under the system drive's shared Start Menu and
         /// public Desktop. Otherwise removes the user's desktop shortcut and the whole per-user
         /// Start Menu folder named SMenu. Each step fails on its own without stopping the next.
         /// </summary>
-        void cDt(bool sm)
+        void RemoveShortcuts(bool showErrors)
         {
             // Start Menu and Desktop
-            string DesktopPath = "";
-            string SynfigPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-                // Mono's CommonApplicationData ("/usr/share") has no drive colon to cut at.
-                SynfigPath = SynfigPath.Substring(0, System.Math.Max(0, SynfigPath.LastIndexOf(":")));
+            string path = "";
             if(all)
             {
                 string root = tw.fo.SystemRoot();
                 try{
-                DesktopPath = root+"ProgramData\\Microsoft\\Windows\\Start Menu\\Programs\\"+tw.pr.SMenu+"\\"+tw.pr.NameEN+".lnk";
-                if (File.Exists(DesktopPath))
-                    System.IO.File.Delete(DesktopPath);
-                }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
+                path = root+"ProgramData\\Microsoft\\Windows\\Start Menu\\Programs\\"+tw.pr.SMenu+"\\"+tw.pr.NameEN+".lnk";
+                if (File.Exists(path))
+                    System.IO.File.Delete(path);
+                }catch(Exception _e){if(showErrors)MessageBox.Show(_e.Message,"Uninstall");}
                 try{
-                DesktopPath = root+"Users\\Public\\Desktop\\"+tw.pr.NameEN+".lnk";
-                if (File.Exists(DesktopPath))
-                    System.IO.File.Delete(DesktopPath);
-                }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
+                path = root+"Users\\Public\\Desktop\\"+tw.pr.NameEN+".lnk";
+                if (File.Exists(path))
+                    System.IO.File.Delete(path);
+                }catch(Exception _e){if(showErrors)MessageBox.Show(_e.Message,"Uninstall");}
             }else
             {
                 try{
-                DesktopPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop)+"\\"+tw.pr.NameEN+".lnk";
-                if (File.Exists(DesktopPath))
-                    System.IO.File.Delete(DesktopPath);
-                }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
+                path = Environment.GetFolderPath(Environment.SpecialFolder.Desktop)+"\\"+tw.pr.NameEN+".lnk";
+                if (File.Exists(path))
+                    System.IO.File.Delete(path);
+                }catch(Exception _e){if(showErrors)MessageBox.Show(_e.Message,"Uninstall");}
                 try{
-                DesktopPath = tw.fo.Programs()+"\\"+tw.pr.SMenu;
-                if (Directory.Exists(DesktopPath))
-                    Directory.Delete(DesktopPath,true);
-                }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
+                path = tw.fo.Programs()+"\\"+tw.pr.SMenu;
+                if (Directory.Exists(path))
+                    Directory.Delete(path,true);
+                }catch(Exception _e){if(showErrors)MessageBox.Show(_e.Message,"Uninstall");}
             }
 
         }
-        void cDx(bool sm)
+        void RemoveFilesAndSettings(bool showErrors)
         {
-            string SynfigPath=System.Environment.SystemDirectory+"\\tufsys\\"+tw.pr.Company+"\\"+tw.pr.PFolder;
-            string WSynfigPath="\\"+tw.pr.Company+"\\" + tw.pr.PFolder;
+            string folder;
             string SubKeyUninstall1 = "";
             RegistryKey mykey;
             // Files
             try{
                 // Recursively deletes the folder that holds the running executable.
-                SynfigPath = Directory.GetParent(Application.ExecutablePath).FullName;
-                if (Directory.Exists(SynfigPath))
-                    Directory.Delete(SynfigPath,true);
-            }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
+                folder = Directory.GetParent(Application.ExecutablePath).FullName;
+                if (Directory.Exists(folder))
+                    Directory.Delete(folder,true);
+            }catch(Exception _e){if(showErrors)MessageBox.Show(_e.Message,"Uninstall");}
             // Files 2
             try{
-                SynfigPath = Application.StartupPath;
-                if (Directory.Exists(SynfigPath))
-                    Directory.Delete(SynfigPath);
-            }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
+                folder = Application.StartupPath;
+                if (Directory.Exists(folder))
+                    Directory.Delete(folder);
+            }catch(Exception _e){if(showErrors)MessageBox.Show(_e.Message,"Uninstall");}
             // DataReg
 
             SubKeyUninstall1 = "software\\"+tw.pr.Company;
@@ -632,7 +624,7 @@ namespace TelleNix
             {
                 mykey.DeleteSubKeyTree(tw.pr.RTitle,false);
                 mykey.Close();
-            }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
+            }catch(Exception _e){if(showErrors)MessageBox.Show(_e.Message,"Uninstall");}
             // All-users mode clears RSCP\RSC in both the native and WOW6432Node views of
             // HKEY_LOCAL_MACHINE. Per-user mode clears it only under the current user.
             if(all)
@@ -642,13 +634,13 @@ namespace TelleNix
                     mykey = Registry.LocalMachine.OpenSubKey("software\\"+tw.pr.RSCP, true);
                     mykey.DeleteSubKeyTree(tw.pr.RSC,false);
                     mykey.Close();
-                }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
+                }catch(Exception _e){if(showErrors)MessageBox.Show(_e.Message,"Uninstall");}
                 try
                 {
             mykey = Registry.LocalMachine.OpenSubKey("software\\WOW6432Node\\"+tw.pr.RSCP, true);
             mykey.DeleteSubKeyTree(tw.pr.RSC,false);
             mykey.Close();
-                }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
+                }catch(Exception _e){if(showErrors)MessageBox.Show(_e.Message,"Uninstall");}
             }else
             {
                 try
@@ -656,7 +648,7 @@ namespace TelleNix
             mykey = Registry.CurrentUser.OpenSubKey("software\\"+tw.pr.RSCP, true);
             mykey.DeleteSubKeyTree(tw.pr.RSC,false);
             mykey.Close();
-                }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
+                }catch(Exception _e){if(showErrors)MessageBox.Show(_e.Message,"Uninstall");}
             
             }
 // Remove Header
@@ -667,14 +659,14 @@ namespace TelleNix
             mykey = Registry.LocalMachine.OpenSubKey(SubKeyUninstall1, true);
             mykey.DeleteSubKeyTree(tw.pr.Company+" "+tw.pr.PFolder,false);
             mykey.Close();
-                }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
+                }catch(Exception _e){if(showErrors)MessageBox.Show(_e.Message,"Uninstall");}
                 try
                 {
             SubKeyUninstall1 = "SOFTWARE\\WOW6432Node\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\";
             mykey = Registry.LocalMachine.OpenSubKey(SubKeyUninstall1, true);
             mykey.DeleteSubKeyTree(tw.pr.Company+" "+tw.pr.PFolder,false);
             mykey.Close();
-                }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
+                }catch(Exception _e){if(showErrors)MessageBox.Show(_e.Message,"Uninstall");}
             }else
             {
                 try{
@@ -682,7 +674,7 @@ namespace TelleNix
             mykey = Registry.CurrentUser.OpenSubKey(SubKeyUninstall1, true);
             mykey.DeleteSubKeyTree(tw.pr.Company+" "+tw.pr.PFolder,false);
             mykey.Close();
-                }catch(Exception _e){if(sm)MessageBox.Show(_e.Message,"Uninstall");}
+                }catch(Exception _e){if(showErrors)MessageBox.Show(_e.Message,"Uninstall");}
             }
         }
         /// <summary>
@@ -690,24 +682,18 @@ namespace TelleNix
         /// index MCL. For example, TL=3 and CL=2 take M[0], M[2] and M[4]. M must have more than
         /// MCL characters unless TL stops the loop first.
         /// </summary>
-        char[] fa(char[] M,int TL,int CL,int MCL)
+        char[] Extract(char[] M,int TL,int CL,int MCL)
         {
-            char[] t;
-            char[] NUL= new char[1];
-            t=M;
-            int i;
+            char[] result=new char[TL];
             int cc=0;
-            NUL=new char[TL];
-            cc=0;
-            for(i=0;i<=MCL;i+=CL)
+            for(int i=0;i<=MCL;i+=CL)
             {
-                //Extract                        
                 if(cc>=TL)
                     break;
-                NUL[cc]=t[i];
+                result[cc]=M[i];
                 cc++;
             }
-            return NUL;
+            return result;
         }
 	}
 }
