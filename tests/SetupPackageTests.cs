@@ -38,8 +38,8 @@ public class SetupPackageTests : Package
     public void LoadsTheSamplePackageThroughTheLongLayout()
     {
         Package.Write();
-        var setup = new cCF(true);
-        Assert.True(setup.Lo);
+        var setup = new Installer(true);
+        Assert.True(setup.Loaded);
         Assert.True(tw.pr.LK);
         Assert.Equal(7, tw.pr.PID);
         Assert.Equal(new[] { "SampleApp", "SampleApp", "SampleApp", "برنامج العينة", "SampleSoft", "1.0.0", "2048", "SampleSoft" },
@@ -68,8 +68,8 @@ public class SetupPackageTests : Package
         s[100] = "2048";
         s[101] = "2.0";
         PackagingTool.WriteDescriptor(Path.Combine(Package.Dir, "prdx.vpd"), s);
-        Assert.False(new cCF(true).Lo);
-        Assert.True(new cCF(false).Lo);
+        Assert.False(new Installer(true).Loaded);
+        Assert.True(new Installer(false).Loaded);
         Assert.False(tw.pr.LK);
         Assert.Equal("2.0", tw.pr.Ver);
         Assert.Empty(tw.pr.f);
@@ -80,8 +80,8 @@ public class SetupPackageTests : Package
     {
         Package.Write();
         File.Delete(Package.Descriptor);
-        Assert.False(new cCF(true).Lo);
-        Assert.False(new cCF(false).Lo);
+        Assert.False(new Installer(true).Loaded);
+        Assert.False(new Installer(false).Loaded);
     }
 
     [Fact]
@@ -91,7 +91,7 @@ public class SetupPackageTests : Package
         byte[] bytes = File.ReadAllBytes(Package.Descriptor);
         bytes[0] ^= 0xFF;
         File.WriteAllBytes(Package.Descriptor, bytes);
-        Assert.False(new cCF(true).Lo);
+        Assert.False(new Installer(true).Loaded);
     }
 
     [Fact]
@@ -99,7 +99,7 @@ public class SetupPackageTests : Package
     {
         string[] v = Package.Write();
         PackagingTool.WriteDescriptor(Package.Descriptor, v.Take(v.Length - 1).ToArray());
-        Assert.False(new cCF(true).Lo);
+        Assert.False(new Installer(true).Loaded);
         Package.Write();
         // Read with one field less, the last field read is not the check sum of the others.
         Assert.NotNull(cCS.print("prd.vpd", tw.num[151], tw.num[136], tw.num[155], tw.num[144]));

@@ -88,8 +88,8 @@ public class SetupWizardTests : IDisposable
     /// <summary>The wizard as Main opens it after the long layout loaded.</summary>
     frmMain Start(bool alluser = false, bool en = false)
     {
-        var setup = new cCF(true);
-        Assert.True(setup.Lo);
+        var setup = new Installer(true);
+        Assert.True(setup.Loaded);
         var form = new frmMain(setup, alluser, en, tw.pr.LK);
         Run(form.Show);
         return form;
@@ -116,7 +116,7 @@ public class SetupWizardTests : IDisposable
     public void ModeDialogSwitchesTextsLiveAndOnlyNextTwiceProceeds()
     {
         Package.Write();
-        new cCF(true);
+        new Installer(true);
         var mode = new VelteNo.frmMode();
         var texts = new List<string>();
         Mode = m =>

@@ -18,12 +18,12 @@ namespace Velvevia
             }
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            cCF setup = new cCF(true);
-            if (!setup.Lo)
+            Installer setup = new Installer(true);
+            if (!setup.Loaded)
             {
-                setup = new cCF(false);
+                setup = new Installer(false);
             }
-            if (!setup.Lo)
+            if (!setup.Loaded)
             {
                 MessageBox.Show("عفوا .. ملفات الإعداد مفقودة أو معطوبة\r\nSorry.. the setup files are missing or damaged", "VelteNo", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;

@@ -12,36 +12,36 @@ namespace Velvevia
     /// </summary>
     class cCS
     {
-        public bool Lo = false;
+        public bool Loaded = false;
         public Image SetupIcon;
 		public Image SetupSplash;
 		public string SetupPathApp;
 
 		/// <summary>
-		/// Reads descriptor file d with the given decode parameters into tw.pr. With e set it uses
-		/// the long layout (zc), otherwise the short one (zca). Lo reports whether that step
-		/// succeeded.
+		/// Reads descriptor file d with the given decode parameters into tw.pr. With longLayout set
+		/// it uses the long layout (ReadLongLayout), otherwise the short one (ReadShortLayout).
+		/// Loaded reports whether that step succeeded.
 		/// </summary>
-		public void bb(int x, int a, int b, int c, string d, bool e)
+		public void Load(int x, int a, int b, int c, string d, bool longLayout)
 		{
 			bool f = false;
-            if (e)
+            if (longLayout)
 			{
 				// The long layout takes three characters of tw.com as the file-name prefix and the
 				// short layout takes four. Both are joined to d.
-				f = zc(print(tw.com.Substring(9, 3) + d, x, a, b, c), false);
+				f = ReadLongLayout(print(tw.com.Substring(9, 3) + d, x, a, b, c), false);
 			}
 			else
 			{
-				f = zca(print(tw.com.Substring(9, 4) + d, x, a, b, c), false);
+				f = ReadShortLayout(print(tw.com.Substring(9, 4) + d, x, a, b, c), false);
 			}
 			if (f)
 			{
-				Lo = true;
+				Loaded = true;
 			}
 			else
 			{
-				Lo = false;
+				Loaded = false;
 			}
 		}
 
@@ -55,7 +55,7 @@ namespace Velvevia
 		public static string[] print(string MP, int x, int z, int w, int d)
 		{
 			string[] parts;
-			string raw = get(MP, x, z, w);
+			string raw = ReadFile(MP, x, z, w);
 			try
 			{
 				int count = Int32.Parse(raw.Substring(0, 3), System.Globalization.NumberStyles.HexNumber);
@@ -95,11 +95,11 @@ namespace Velvevia
         /// false on a wrong field count or any parse or index failure, and tw.pr may then be partly
         /// filled.
         /// </summary>
-        private bool zca(string[] v,bool sm)
+        private bool ReadShortLayout(string[] v,bool sm)
         {
             tw.pr.LK = false;
             bool a = false;
-            Lo = false;
+            Loaded = false;
             
             // The field count must match exactly, so shifting any index below means changing this
             // count too.
@@ -182,13 +182,13 @@ namespace Velvevia
         }
 
 		/// <summary>
-		/// Long descriptor layout. It sets LK and uses the same scheme as zca with wider offsets,
-		/// plus RLFN, FA, PathRSB and the e and f lists.
+		/// Long descriptor layout. It sets LK and uses the same scheme as ReadShortLayout with wider
+		/// offsets, plus RLFN, FA, PathRSB and the e and f lists.
 		/// </summary>
-		private bool zc(string[] v,bool sm)
+		private bool ReadLongLayout(string[] v,bool sm)
         {
             tw.pr.LK = true;
-            Lo = false;
+            Loaded = false;
 
             bool a = false;
             if (v != null && v.Length == tw.num[144])
@@ -308,7 +308,7 @@ namespace Velvevia
         /// cFa, and keeps the first a of them. It returns "" when the file is missing or reading
         /// fails, and null when the header does not match.
         /// </summary>
-        private static string get(string the,int a, int b, int c)
+        private static string ReadFile(string the,int a, int b, int c)
         {
             String TheResult = "";
             String aa = "";
@@ -376,7 +376,7 @@ namespace Velvevia
 			string join;
 			join = System.Windows.Forms.Application.StartupPath + @"\Velvevia\" + tw.pr.h[1];
 			string[] fix = new string[2] { tw.pr.PID.ToString(), tw.pr.NameEN };
-			tw.ImageList_Structure I = rpp(join, fix);
+			tw.ImageList_Structure I = ReadImagePack(join, fix);
 			if ((I.image != null) && (I.fileCount > 0))
 			{
 				FileStream inFile = new FileStream(join, System.IO.FileMode.Open, System.IO.FileAccess.Read);
@@ -415,7 +415,7 @@ namespace Velvevia
 			string join;
 			join = System.Windows.Forms.Application.StartupPath + @"\Velvevia\" + tw.pr.h[1];
 			string[] fix = new string[] { tw.pr.PID.ToString(), tw.pr.NameEN };
-			tw.ImageList_Structure I = rpp(join, fix);
+			tw.ImageList_Structure I = ReadImagePack(join, fix);
 			if ((I.image != null) && (I.fileCount > 0))
 			{
 				FileStream inFile = new FileStream(join, System.IO.FileMode.Open, System.IO.FileAccess.Read);
@@ -481,7 +481,7 @@ namespace Velvevia
 		/// Reads the image pack header and the entry table. image is null unless the pack reads
 		/// cleanly and matches name "RPL", version 1 and the product id and name given in fix.
 		/// </summary>
-		tw.ImageList_Structure rpp(string MyPath, string[] fix)
+		tw.ImageList_Structure ReadImagePack(string MyPath, string[] fix)
         {
             tw.ImageList_Structure IL;
             IL = new tw.ImageList_Structure();
@@ -596,7 +596,7 @@ namespace Velvevia
         /// Loads the setup images before validating the licence file. The images come from the pack
         /// at h[1], so a descriptor must already be loaded.
         /// </summary>
-        public bool cc()
+        public bool LoadSetupFiles()
         {
             bool a = true;
 

@@ -20,7 +20,7 @@ namespace Velvevia
 
         private bool langEN;
 
-        private cCF sup;
+        private Installer sup;
 
         private int errNo;
 
@@ -113,7 +113,7 @@ namespace Velvevia
         public frmMain(object setup1, bool alluser, bool en, bool k)
         {
             InitializeComponent();
-            sup = (cCF)setup1;
+            sup = (Installer)setup1;
             all = alluser;
             langEN = en;
             ky = k;
@@ -215,9 +215,9 @@ namespace Velvevia
             }
             goLang();
             goLangChild();
-            // dd(all) fills SetupPathApp with the default for the chosen scope, and that default
+            // SetDefaultFolder(all) fills SetupPathApp with the default for the chosen scope, and that default
             // is shown in the folder box.
-            sup.dd(all);
+            sup.SetDefaultFolder(all);
             txtBrowse.Text = sup.SetupPathApp;
         }
 
@@ -495,9 +495,9 @@ namespace Velvevia
             tw.pr.CNa = CustomerName;
             bool result = true;
             string[] array = new string[9] { "1:X", "2:X", "3:X", "4:X", "5:X", "6:X", "7:X", "8:X", "9:X" };
-            // Each stage runs only if the one before it succeeded, so a failed wcpa leaves slots 6
+            // Each stage runs only if the one before it succeeded, so a failed RegisterUninstall leaves slots 6
             // to 8 at X.
-            if (!sup.wcpa(all))
+            if (!sup.RegisterUninstall(all))
             {
                 result = false;
             }
@@ -511,7 +511,7 @@ namespace Velvevia
                 else
                 {
                     array[6] = "7:OK";
-                    if (!sup.e(ky))
+                    if (!sup.WriteDefaultSettings(ky))
                     {
                         result = false;
                     }
@@ -659,8 +659,8 @@ namespace Velvevia
             }
             // Both shortcuts point at the executable named from PN inside the chosen install
             // folder.
-            sup.s(text3 + "\\" + tw.pr.SMenu + "\\" + tw.pr.NameEN, text);
-            sup.s(text2 + "\\" + tw.pr.NameEN, text);
+            sup.CreateShortcut(text3 + "\\" + tw.pr.SMenu + "\\" + tw.pr.NameEN, text);
+            sup.CreateShortcut(text2 + "\\" + tw.pr.NameEN, text);
             return result;
         }
 

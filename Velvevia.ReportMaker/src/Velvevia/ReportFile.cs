@@ -123,7 +123,7 @@ namespace Velvevia
         }
 
         /// <summary>
-        /// Marshals one record out of data at offset, as cCS.rpp does from its buffer.
+        /// Marshals one record out of data at offset, as cCS.ReadImagePack does from its buffer.
         /// </summary>
         static object Read(byte[] data, int offset, Type type)
         {

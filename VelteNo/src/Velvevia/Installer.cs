@@ -7,53 +7,54 @@ namespace Velvevia
     /// Drives installation: loads the descriptor, picks the install folder, registers the uninstall
     /// entry, creates shortcuts and writes default settings.
     /// </summary>
-    class cCF
+    class Installer
     {
         public string SetupPathApp;
-        public bool Lo;
+        public bool Loaded;
 
 		/// <summary>
-		/// zee selects the long or short descriptor layout. Lo is true only if loading succeeded
-		/// and the product id is positive. The setup images and licence file are loaded either way
-		/// once the descriptor loads.
+		/// longLayout selects the long or short descriptor layout. Loaded is true only if loading
+		/// succeeded and the product id is positive. The setup images and licence file are loaded
+		/// either way once the descriptor loads.
 		/// </summary>
-		public cCF(bool zee)
+		public Installer(bool longLayout)
         {
-			Lo = false;
-            Velvevia.cCS _a = new Velvevia.cCS();
-            if (zee)
+			Loaded = false;
+            Velvevia.cCS descriptor = new Velvevia.cCS();
+            if (longLayout)
             {
-                _a.bb(tw.num[151], tw.num[136], tw.num[155], tw.num[144], tw.com.Substring(24, 4), true);
-                if (_a.Lo)
+                descriptor.Load(tw.num[151], tw.num[136], tw.num[155], tw.num[144], tw.com.Substring(24, 4), true);
+                if (descriptor.Loaded)
                 {
                     if (tw.pr.PID > 0)
                     {
-                        Lo = true;
+                        Loaded = true;
                     }
-                    Velvevia.cCS _b = new Velvevia.cCS();
-                    _b.cc();
+                    Velvevia.cCS setupFiles = new Velvevia.cCS();
+                    setupFiles.LoadSetupFiles();
                 }
             }
             else
             {
-                _a.bb(tw.num[151], tw.num[136], tw.num[155], tw.num[143], tw.com.Substring(24, 4), false);
-                if (_a.Lo)
+                descriptor.Load(tw.num[151], tw.num[136], tw.num[155], tw.num[143], tw.com.Substring(24, 4), false);
+                if (descriptor.Loaded)
                 {
                     if (tw.pr.PID > 0)
                     {
-                        Lo = true;
+                        Loaded = true;
                     }
-                    Velvevia.cCS _c = new Velvevia.cCS();
-                    _c.cc();
+                    Velvevia.cCS setupFiles = new Velvevia.cCS();
+                    setupFiles.LoadSetupFiles();
                 }
             }
         }
 
         /// <summary>
         /// Per-machine installs go under Program Files and per-user installs under local
-        /// application data. This must run before wcpa, s and e use SetupPathApp.
+        /// application data. This must run before RegisterUninstall, CreateShortcut and
+        /// WriteDefaultSettings use SetupPathApp.
         /// </summary>
-        public void dd(bool AllUser)
+        public void SetDefaultFolder(bool AllUser)
         {
             if (AllUser)
             {
@@ -82,7 +83,7 @@ namespace Velvevia
         /// Per-machine registration under HKLM needs administrator rights. Any failure returns
         /// false, and the values written before it stay in place.
         /// </summary>
-        public bool wcpa(bool AllUser)
+        public bool RegisterUninstall(bool AllUser)
         {
             string a = getUninstall(AllUser) + tw.pr.Company + " " + tw.pr.PFolder;
             bool f = true;
@@ -122,7 +123,7 @@ namespace Velvevia
         /// Creates _path + ".lnk" pointing at target and takes its icon from the target file. On
         /// failure the message is shown and false is returned.
         /// </summary>
-        public bool s(string _path, string target)
+        public bool CreateShortcut(string _path, string target)
         {
             try
             {
@@ -149,7 +150,7 @@ namespace Velvevia
 		/// Writes default user settings. k adds first-run values such as the last user and the
 		/// database choices.
 		/// </summary>
-		public bool e(bool k)
+		public bool WriteDefaultSettings(bool k)
         {
             string d = cCM.getDateG();
             String a = @"HKEY_CURRENT_USER\software\" + tw.pr.Company + @"\" + tw.pr.RTitle;
