@@ -33,7 +33,7 @@ namespace VelteNo
             pnlLang.Top = 0; pnlLang.Left = 200;
             // Arabic is the designer's default checked language, so the Arabic texts are applied
             // to match it.
-            goLang(false);
+            ApplyLanguage(false);
         }
 
         private void btnNext_Click(object sender, EventArgs e)
@@ -55,7 +55,7 @@ namespace VelteNo
         /// The parameter hides the field of the same name; this method changes only displayed texts
         /// and layout, and the field is set in btnNext_Click.
         /// </summary>
-        void goLang(bool langEN)
+        void ApplyLanguage(bool langEN)
         {
             if (langEN)
             {
@@ -95,12 +95,12 @@ namespace VelteNo
 
         private void rbLangArabic_CheckedChanged(object sender, EventArgs e)
         {
-            goLang(false);
+            ApplyLanguage(false);
         }
 
         private void rbLangEnglish_CheckedChanged(object sender, EventArgs e)
         {
-            goLang(true);
+            ApplyLanguage(true);
         }
     }
 }

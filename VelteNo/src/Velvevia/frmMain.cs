@@ -16,17 +16,17 @@ namespace Velvevia
 
         private bool ky;
 
-        private bool FinshGood;
+        private bool finished;
 
         private bool langEN;
 
-        private Installer sup;
+        private Installer installer;
 
         private int errNo;
 
         private int indexBar;
 
-        private string MyTempPath = "";
+        private string tempFolder = "";
 
         private string CustomerName;
 
@@ -110,10 +110,10 @@ namespace Velvevia
 
         private Timer tmrInstall;
 
-        public frmMain(object setup1, bool alluser, bool en, bool k)
+        public frmMain(object setup, bool alluser, bool en, bool k)
         {
             InitializeComponent();
-            sup = (Installer)setup1;
+            installer = (Installer)setup;
             all = alluser;
             langEN = en;
             ky = k;
@@ -156,8 +156,8 @@ namespace Velvevia
             // Folder name is the company name plus "Setup~" plus the short date with "/" removed.
             // Only slashes are stripped, so other separators the current culture uses in dates
             // stay in the name.
-            MyTempPath = Path.GetTempPath() + tw.pr.Company + "Setup~" + DateTime.Now.ToShortDateString().Replace("/", "");
-            Directory.CreateDirectory(MyTempPath);
+            tempFolder = Path.GetTempPath() + tw.pr.Company + "Setup~" + DateTime.Now.ToShortDateString().Replace("/", "");
+            Directory.CreateDirectory(tempFolder);
             CustomerName = Environment.UserName;
             // The mode dialog is shown only on a normal start. The elevated restart passes alluser
             // and sets all, which skips it.
@@ -213,19 +213,19 @@ namespace Velvevia
                     Close();
                 }
             }
-            goLang();
-            goLangChild();
+            ApplyLanguage();
+            ApplyPageTexts();
             // SetDefaultFolder(all) fills SetupPathApp with the default for the chosen scope, and that default
             // is shown in the folder box.
-            sup.SetDefaultFolder(all);
-            txtBrowse.Text = sup.SetupPathApp;
+            installer.SetDefaultFolder(all);
+            txtBrowse.Text = installer.SetupPathApp;
         }
 
         /// <summary>
         /// Switches layout direction and fixed texts for the whole form. Icon and title positions
         /// are moved by hand because the header panel is laid out manually.
         /// </summary>
-        private void goLang()
+        private void ApplyLanguage()
         {
             if (langEN)
             {
@@ -273,8 +273,8 @@ namespace Velvevia
                 btnFinsh.Text = "انهاء";
                 btnBrowse.Text = "استعراض";
                 Text = "تنصيب " + tw.pr.NameAR;
-                Agreement agreement2 = new Agreement(ky, langEN);
-                txtAgreement.Text = "                                                 بسم الله الرحمن الرحيم" + Environment.NewLine + Environment.NewLine + "اتفاقية ترخيص برنامج " + tw.pr.NameAR + ":" + Environment.NewLine + agreement2.str;
+                Agreement agreement = new Agreement(ky, langEN);
+                txtAgreement.Text = "                                                 بسم الله الرحمن الرحيم" + Environment.NewLine + Environment.NewLine + "اتفاقية ترخيص برنامج " + tw.pr.NameAR + ":" + Environment.NewLine + agreement.str;
                 chkStipulation.Text = "نعم ، أوافق على شروط الترخيص.";
                 lblTitleBrowse1.Text = "سيقوم برنامج الإعداد بتثبيت البرنامج في المجلد التالي.";
                 lblTitleBrowse2.Text = "للمتابعة ، انقر فوق التالي. إذا كنت ترغب في تحديد مجلد مختلف ، فانقر فوق استعراض.";
@@ -291,7 +291,7 @@ namespace Velvevia
         /// Sets the header and button captions for the current page. The Next and Finish captions
         /// are reset first because pages 2, 4 and 5 change them.
         /// </summary>
-        private void goLangChild()
+        private void ApplyPageTexts()
         {
             if (langEN)
             {
@@ -400,8 +400,8 @@ namespace Velvevia
                     break;
                 case 2:
                     // The licence page cannot be passed without the checkbox. indexMove is put
-                    // back to 1 and the return skips goLangChild, so the titles stay those of page
-                    // 1.
+                    // back to 1 and the return skips ApplyPageTexts, so the titles stay those of
+                    // page 1.
                     if (!chkStipulation.Checked)
                     {
                         string text = "عفوا .. لكي يتم التنصيب يجب أن تقرأ وتوافق على شروط الترخيص";
@@ -429,10 +429,10 @@ namespace Velvevia
                     // The copy, shortcut and registration work runs synchronously here, before the
                     // progress page is shown. The bar that follows is driven only by the timer and
                     // does not reflect real progress.
-                    sup.SetupPathApp = txtBrowse.Text;
+                    installer.SetupPathApp = txtBrowse.Text;
                     // On failure the user is sent back to the folder page index (2). The panels
-                    // were already moved by the error path inside sGoInstall.
-                    if (!sGoInstall())
+                    // were already moved by the error path inside Install.
+                    if (!Install())
                     {
                         indexMove = 2;
                         return;
@@ -470,7 +470,7 @@ namespace Velvevia
                     btnFinsh.Enabled = true;
                     // Only reaching page 4 enables the run-program and visit-site actions of the
                     // Finish button. Leaving from any other page just cleans up and exits.
-                    FinshGood = true;
+                    finished = true;
                     break;
                 case 5:
                     pnlBack1.Left = -900;
@@ -482,7 +482,7 @@ namespace Velvevia
                     btnNext.Enabled = false;
                     break;
             }
-            goLangChild();
+            ApplyPageTexts();
         }
 
         /// <summary>
@@ -490,50 +490,50 @@ namespace Velvevia
         /// one per completed stage. The first slot still at X after slot 5 shows where the chain
         /// stopped, e.g. "6:OK", "7:X" means the folder copy failed. key_speed is not read.
         /// </summary>
-        private bool sGoInstall(string key_speed = "")
+        private bool Install(string key_speed = "")
         {
             tw.pr.CNa = CustomerName;
             bool result = true;
-            string[] array = new string[9] { "1:X", "2:X", "3:X", "4:X", "5:X", "6:X", "7:X", "8:X", "9:X" };
+            string[] status = new string[9] { "1:X", "2:X", "3:X", "4:X", "5:X", "6:X", "7:X", "8:X", "9:X" };
             // Each stage runs only if the one before it succeeded, so a failed RegisterUninstall leaves slots 6
             // to 8 at X.
-            if (!sup.RegisterUninstall(all))
+            if (!installer.RegisterUninstall(all))
             {
                 result = false;
             }
             else
             {
-                array[5] = "6:OK";
-                if (!CopyMy_Folder())
+                status[5] = "6:OK";
+                if (!CopyProgramFolder())
                 {
                     result = false;
                 }
                 else
                 {
-                    array[6] = "7:OK";
-                    if (!sup.WriteDefaultSettings(ky))
+                    status[6] = "7:OK";
+                    if (!installer.WriteDefaultSettings(ky))
                     {
                         result = false;
                     }
                     else
                     {
-                        array[7] = "8:OK";
+                        status[7] = "8:OK";
                     }
                 }
             }
-            lblErorrNumber.Text = array[0] + Environment.NewLine + array[1] + Environment.NewLine + array[2] + Environment.NewLine + array[3] + Environment.NewLine + array[4] + Environment.NewLine + array[5] + Environment.NewLine + array[6] + Environment.NewLine + array[7] + Environment.NewLine + array[8];
+            lblErorrNumber.Text = status[0] + Environment.NewLine + status[1] + Environment.NewLine + status[2] + Environment.NewLine + status[3] + Environment.NewLine + status[4] + Environment.NewLine + status[5] + Environment.NewLine + status[6] + Environment.NewLine + status[7] + Environment.NewLine + status[8];
             if (result)
             {
                 return true;
             }
-            Error_BoforFinsth(array[0] + Environment.NewLine + array[1] + Environment.NewLine + array[2] + Environment.NewLine + array[3] + Environment.NewLine + array[4] + Environment.NewLine + array[5] + Environment.NewLine + array[6] + Environment.NewLine + array[7] + Environment.NewLine + array[8]);
-            // The error page and its message are already shown by Error_BoforFinsth. This relative
+            ShowInstallError(status[0] + Environment.NewLine + status[1] + Environment.NewLine + status[2] + Environment.NewLine + status[3] + Environment.NewLine + status[4] + Environment.NewLine + status[5] + Environment.NewLine + status[6] + Environment.NewLine + status[7] + Environment.NewLine + status[8]);
+            // The error page and its message are already shown by ShowInstallError. This relative
             // step of 6 clamps to page 5 again.
             MovePanel(6);
             return false;
         }
 
-        private void Error_BoforFinsth(string err)
+        private void ShowInstallError(string err)
         {
             lblErorrNumber.Text = err;
             MovePanel(5);
@@ -566,26 +566,26 @@ namespace Velvevia
         /// The source is the company-named folder next to this setup executable. An existing target
         /// is either overwritten or renamed to a backup first, depending on the user's answer.
         /// </summary>
-        private bool CopyMy_Folder()
+        private bool CopyProgramFolder()
         {
             string dirSource = "";
-            string oldfoldername = "";
+            string installFolder = "";
             bool result = true;
             try
             {
                 cVelvevia.CopyDir copyDir = new cVelvevia.CopyDir();
                 dirSource = Application.StartupPath + "\\" + tw.pr.Company;
-                oldfoldername = sup.SetupPathApp;
-                if (Directory.Exists(oldfoldername))
+                installFolder = installer.SetupPathApp;
+                if (Directory.Exists(installFolder))
                 {
-                    string text = "مجلد البرنامج موجود مسبقا على جهازك، هل تريد الكتابة عليه ، ستفقد البيانات القديمة التي بداخله وتستبدل بالجديدة" + Environment.NewLine + "مسار البرنامج:" + Environment.NewLine + oldfoldername + Environment.NewLine + Environment.NewLine + "اختر أمر نعم للكتابة عليه أو اختر أمر لا لإعادة تسمية المجلد القديم والاحتفاظ بكلا المجلدين الجديد والقديم ";
+                    string text = "مجلد البرنامج موجود مسبقا على جهازك، هل تريد الكتابة عليه ، ستفقد البيانات القديمة التي بداخله وتستبدل بالجديدة" + Environment.NewLine + "مسار البرنامج:" + Environment.NewLine + installFolder + Environment.NewLine + Environment.NewLine + "اختر أمر نعم للكتابة عليه أو اختر أمر لا لإعادة تسمية المجلد القديم والاحتفاظ بكلا المجلدين الجديد والقديم ";
                     if (langEN)
                     {
-                        text = "The program folder already exists on your device, do you want to write to it, the old data inside it will be lost and replaced with the new one" + Environment.NewLine + "program path:" + Environment.NewLine + oldfoldername + Environment.NewLine + Environment.NewLine + "Choose Yes to overwrite it, or Choose No to rename the old folder and keep both the old and new folders";
+                        text = "The program folder already exists on your device, do you want to write to it, the old data inside it will be lost and replaced with the new one" + Environment.NewLine + "program path:" + Environment.NewLine + installFolder + Environment.NewLine + Environment.NewLine + "Choose Yes to overwrite it, or Choose No to rename the old folder and keep both the old and new folders";
                     }
                     if (MessageBox.Show(text, Text, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                     {
-                        copyDir.Copy(dirSource, oldfoldername, true);
+                        copyDir.Copy(dirSource, installFolder, true);
                     }
                     else
                     {
@@ -593,51 +593,51 @@ namespace Velvevia
                         // Backup name is the old path plus "_backup-" plus year, month and day
                         // without zero padding, plus a random number from 0 to 8999. For example,
                         // a folder "D:\App" becomes "D:\App_backup-<year>-<month>-<day>-<n>".
-                        string text2 = oldfoldername + "_backup-" + DateTime.Now.Year + "-" + DateTime.Now.Month + "-" + DateTime.Now.Day + "-" + random.Next(9000);
+                        string backup = installFolder + "_backup-" + DateTime.Now.Year + "-" + DateTime.Now.Month + "-" + DateTime.Now.Day + "-" + random.Next(9000);
                         // On Mono "/" is the path separator itself, not a character to drop from the name.
                         if (Path.DirectorySeparatorChar != '/')
                         {
-                            text2 = text2.Replace("/", "");
+                            backup = backup.Replace("/", "");
                         }
-                        DirectoryInfo directoryInfo = new DirectoryInfo(oldfoldername);
+                        DirectoryInfo directoryInfo = new DirectoryInfo(installFolder);
                         // MoveTo throws if the generated name already exists. The catch below then
                         // reports failure and nothing is copied.
-                        directoryInfo.MoveTo(text2);
+                        directoryInfo.MoveTo(backup);
                         // The old folder has just been renamed away, so this copy goes into a
                         // fresh folder at the original path.
-                        copyDir.Copy(dirSource, oldfoldername, true);
-                        text = "مسار مجلد البرنامج المنسوخ احتياطيا:" + Environment.NewLine + text2;
+                        copyDir.Copy(dirSource, installFolder, true);
+                        text = "مسار مجلد البرنامج المنسوخ احتياطيا:" + Environment.NewLine + backup;
                         MessageBox.Show(text, Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                 }
                 else
                 {
-                    copyDir.Copy(dirSource, oldfoldername, true);
+                    copyDir.Copy(dirSource, installFolder, true);
                 }
                 // The database path is reset to the default for every outcome of the overwrite
                 // prompt, including the backup case.
                 tw.reg.PathDB = tw.reg.PathDbDefault;
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                MessageBox.Show("فشل اكمال الإعداد ، الرجاء التأكد من عدم استخدام ملف قاعدة البيانات المختارة أو مجلد البرنامج من جهة مستخدم آخر والتأكد من اغلاق جميع البرامج المرتبطة" + Environment.NewLine + Environment.NewLine + ex2.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("فشل اكمال الإعداد ، الرجاء التأكد من عدم استخدام ملف قاعدة البيانات المختارة أو مجلد البرنامج من جهة مستخدم آخر والتأكد من اغلاق جميع البرامج المرتبطة" + Environment.NewLine + Environment.NewLine + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 result = false;
             }
             if (result)
             {
                 // Shortcuts are created only after a successful copy. Their result is not checked,
                 // so a shortcut problem never turns a successful copy into a failure.
-                CopyMy_Folder_startMenu();
+                CreateShortcuts();
             }
             return result;
         }
 
-        private bool CopyMy_Folder_startMenu()
+        private bool CreateShortcuts()
         {
             bool result = true;
-            string text = sup.SetupPathApp + "\\" + tw.pr.PN + ".exe";
-            string text2 = "";
-            string text3 = "";
+            string target = installer.SetupPathApp + "\\" + tw.pr.PN + ".exe";
+            string desktop = "";
+            string startMenu = "";
             if (all)
             {
                 // The all-users locations are built from the root of the system drive rather than
@@ -645,44 +645,43 @@ namespace Velvevia
                 // C:\ProgramData\Microsoft\Windows\Start Menu\Programs and
                 // C:\Users\Public\Desktop.
                 string root = tw.fo.SystemRoot();
-                text3 = root + "ProgramData\\Microsoft\\Windows\\Start Menu\\Programs";
-                text2 = root + "Users\\Public\\Desktop";
+                startMenu = root + "ProgramData\\Microsoft\\Windows\\Start Menu\\Programs";
+                desktop = root + "Users\\Public\\Desktop";
             }
             else
             {
-                text3 = tw.fo.Programs();
-                text2 = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+                startMenu = tw.fo.Programs();
+                desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             }
-            if (!Directory.Exists(text3 + "\\" + tw.pr.SMenu))
+            if (!Directory.Exists(startMenu + "\\" + tw.pr.SMenu))
             {
-                Directory.CreateDirectory(text3 + "\\" + tw.pr.SMenu);
+                Directory.CreateDirectory(startMenu + "\\" + tw.pr.SMenu);
             }
             // Both shortcuts point at the executable named from PN inside the chosen install
             // folder.
-            sup.CreateShortcut(text3 + "\\" + tw.pr.SMenu + "\\" + tw.pr.NameEN, text);
-            sup.CreateShortcut(text2 + "\\" + tw.pr.NameEN, text);
+            installer.CreateShortcut(startMenu + "\\" + tw.pr.SMenu + "\\" + tw.pr.NameEN, target);
+            installer.CreateShortcut(desktop + "\\" + tw.pr.NameEN, target);
             return result;
         }
 
-        private void DeleteMe()
+        private void CleanUpAndExit()
         {
-            if (Directory.Exists(MyTempPath))
+            if (Directory.Exists(tempFolder))
             {
-                string path = MyTempPath + "\\del980.bat";
+                string path = tempFolder + "\\del980.bat";
                 try
                 {
                     // The temp folder is deleted first. If files are still locked, a batch file
                     // with a del command is written into it and started as a second attempt. Every
                     // failure is swallowed so that exit always proceeds.
-                    Directory.Delete(MyTempPath, true);
+                    Directory.Delete(tempFolder, true);
                 }
                 catch
                 {
                 }
                 try
                 {
-                    string contents = "";
-                    contents = "del \"" + MyTempPath + "\\*.*\" /q/s";
+                    string contents = "del \"" + tempFolder + "\\*.*\" /q/s";
                     File.AppendAllText(path, contents);
                     Process.Start(path, " wait");
                 }
@@ -723,26 +722,26 @@ namespace Velvevia
 
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Mono's Application.Exit raises FormClosing again from within DeleteMe and, unlike
-            // Windows', does not guard against that re-entry.
+            // Mono's Application.Exit raises FormClosing again from within CleanUpAndExit and,
+            // unlike Windows', does not guard against that re-entry.
             if (closing)
             {
                 return;
             }
             closing = true;
             // Cleanup runs on every close, including the Close() calls made inside Load.
-            DeleteMe();
+            CleanUpAndExit();
         }
 
         private void btnFinsh_Click(object sender, EventArgs e)
         {
-            if (FinshGood)
+            if (finished)
             {
                 if (chkFinshTitle1.Checked)
                 {
                     try
                     {
-                        Start(sup.SetupPathApp + "\\" + tw.pr.NameEN + ".exe", " wait");
+                        Start(installer.SetupPathApp + "\\" + tw.pr.NameEN + ".exe", " wait");
                     }
                     catch
                     {
@@ -770,7 +769,7 @@ namespace Velvevia
                     }
                 }
             }
-            DeleteMe();
+            CleanUpAndExit();
         }
 
         private void llblVelvevia_Download_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
