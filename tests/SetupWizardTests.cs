@@ -158,7 +158,7 @@ public class SetupWizardTests : IDisposable
         Assert.Equal(1256, Registry.GetValue(Entry, "Language", null));
         // The mode dialog was left at Arabic, so the settings carry it.
         Assert.Equal("ar", Registry.GetValue(Settings, "languser", null));
-        Assert.Equal(int.Parse(cCM.getDateG().Replace("/", "")), Registry.GetValue(Settings, "UCheck", null));
+        Assert.Equal(int.Parse(DateText.getDateG().Replace("/", "")), Registry.GetValue(Settings, "UCheck", null));
         Assert.Equal(0, Registry.GetValue(Settings, "isHttp", null));
         Assert.Equal("admin", Registry.GetValue(Settings, "LastUserEnter", null));
 

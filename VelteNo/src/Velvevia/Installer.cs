@@ -85,37 +85,37 @@ namespace Velvevia
         /// </summary>
         public bool RegisterUninstall(bool AllUser)
         {
-            string a = getUninstall(AllUser) + tw.pr.Company + " " + tw.pr.PFolder;
-            bool f = true;
+            string key = getUninstall(AllUser) + tw.pr.Company + " " + tw.pr.PFolder;
+            bool ok = true;
             try
             {
-                Registry.SetValue(a, "DisplayIcon", SetupPathApp + "\\" + tw.pr.NameEN + ".exe", Microsoft.Win32.RegistryValueKind.String);
-                Registry.SetValue(a, "DisplayName", tw.pr.Company + " " + tw.pr.PFolder + " " + tw.pr.NameAR, Microsoft.Win32.RegistryValueKind.String);
-                Registry.SetValue(a, "DisplayVersion", tw.pr.Ver, Microsoft.Win32.RegistryValueKind.String);
-                Registry.SetValue(a, "Publisher", tw.pr.Company + " Company", Microsoft.Win32.RegistryValueKind.String);
-                Registry.SetValue(a, "InstallLocation", SetupPathApp, Microsoft.Win32.RegistryValueKind.String);
-                Registry.SetValue(a, "InstallDate", "", Microsoft.Win32.RegistryValueKind.String);
-                Registry.SetValue(a, "InstallSource", "", Microsoft.Win32.RegistryValueKind.String);
-                Registry.SetValue(a, "Language", 1256, Microsoft.Win32.RegistryValueKind.DWord);
-                Registry.SetValue(a, "UninstallString", SetupPathApp + @"\Uninstall.exe", Microsoft.Win32.RegistryValueKind.String);
+                Registry.SetValue(key, "DisplayIcon", SetupPathApp + "\\" + tw.pr.NameEN + ".exe", RegistryValueKind.String);
+                Registry.SetValue(key, "DisplayName", tw.pr.Company + " " + tw.pr.PFolder + " " + tw.pr.NameAR, RegistryValueKind.String);
+                Registry.SetValue(key, "DisplayVersion", tw.pr.Ver, RegistryValueKind.String);
+                Registry.SetValue(key, "Publisher", tw.pr.Company + " Company", RegistryValueKind.String);
+                Registry.SetValue(key, "InstallLocation", SetupPathApp, RegistryValueKind.String);
+                Registry.SetValue(key, "InstallDate", "", RegistryValueKind.String);
+                Registry.SetValue(key, "InstallSource", "", RegistryValueKind.String);
+                Registry.SetValue(key, "Language", 1256, RegistryValueKind.DWord);
+                Registry.SetValue(key, "UninstallString", SetupPathApp + @"\Uninstall.exe", RegistryValueKind.String);
                 // Size must be numeric text, because a DWord value is converted from it and
                 // anything else throws.
-                Registry.SetValue(a, "EstimatedSize", tw.pr.Size, Microsoft.Win32.RegistryValueKind.DWord);
-                Registry.SetValue(a, "AuthorizedCDFPrefix", "", Microsoft.Win32.RegistryValueKind.String);
-                Registry.SetValue(a, "Contact", "", Microsoft.Win32.RegistryValueKind.String);
-                Registry.SetValue(a, "Readme", "", Microsoft.Win32.RegistryValueKind.String);
-                Registry.SetValue(a, "NoModify", 1, Microsoft.Win32.RegistryValueKind.DWord);
-                Registry.SetValue(a, "NoRepair", 1, Microsoft.Win32.RegistryValueKind.DWord);
-                Registry.SetValue(a, "HelpTelephone", "", Microsoft.Win32.RegistryValueKind.String);
-                Registry.SetValue(a, "HelpLink", "https://velvevia.example/", Microsoft.Win32.RegistryValueKind.String);
-                Registry.SetValue(a, "URLUpdateInfo", "https://velvevia.example/", Microsoft.Win32.RegistryValueKind.String);
-                Registry.SetValue(a, "URLInfoAbout", "", Microsoft.Win32.RegistryValueKind.String);
+                Registry.SetValue(key, "EstimatedSize", tw.pr.Size, RegistryValueKind.DWord);
+                Registry.SetValue(key, "AuthorizedCDFPrefix", "", RegistryValueKind.String);
+                Registry.SetValue(key, "Contact", "", RegistryValueKind.String);
+                Registry.SetValue(key, "Readme", "", RegistryValueKind.String);
+                Registry.SetValue(key, "NoModify", 1, RegistryValueKind.DWord);
+                Registry.SetValue(key, "NoRepair", 1, RegistryValueKind.DWord);
+                Registry.SetValue(key, "HelpTelephone", "", RegistryValueKind.String);
+                Registry.SetValue(key, "HelpLink", "https://velvevia.example/", RegistryValueKind.String);
+                Registry.SetValue(key, "URLUpdateInfo", "https://velvevia.example/", RegistryValueKind.String);
+                Registry.SetValue(key, "URLInfoAbout", "", RegistryValueKind.String);
             }
             catch
             {
-                f = false;
+                ok = false;
             }
-            return f;
+            return ok;
         }
 
         IWshRuntimeLibrary.WshShellClass WshShell;
@@ -152,59 +152,59 @@ namespace Velvevia
 		/// </summary>
 		public bool WriteDefaultSettings(bool k)
         {
-            string d = cCM.getDateG();
-            String a = @"HKEY_CURRENT_USER\software\" + tw.pr.Company + @"\" + tw.pr.RTitle;
+            string date = DateText.getDateG();
+            string key = @"HKEY_CURRENT_USER\software\" + tw.pr.Company + @"\" + tw.pr.RTitle;
          
-            bool f = true;
+            bool ok = true;
 
             try
             {
                 // A bool stored as a DWord is written as 0 or 1.
-                Microsoft.Win32.Registry.SetValue(a, "isHttp", false, Microsoft.Win32.RegistryValueKind.DWord);
-                Microsoft.Win32.Registry.SetValue(a, "languser", tw.reg.lang, Microsoft.Win32.RegistryValueKind.String);
-                Microsoft.Win32.Registry.SetValue(a, "langReport", tw.reg.langReport, Microsoft.Win32.RegistryValueKind.String);
-                Microsoft.Win32.Registry.SetValue(a, "ReportZoomPreviewImage", 1, Microsoft.Win32.RegistryValueKind.DWord);
-                Microsoft.Win32.Registry.SetValue(a, "ReportZoomPreviewList", 1, Microsoft.Win32.RegistryValueKind.DWord);
-                Microsoft.Win32.Registry.SetValue(a, "ReportZoomPreviewReceiptPayment", 1, Microsoft.Win32.RegistryValueKind.DWord);
-                Microsoft.Win32.Registry.SetValue(a, "ReportZoomPreview", 1, Microsoft.Win32.RegistryValueKind.DWord);
-                Microsoft.Win32.Registry.SetValue(a, "UShowForm", "1", Microsoft.Win32.RegistryValueKind.DWord);
+                Registry.SetValue(key, "isHttp", false, RegistryValueKind.DWord);
+                Registry.SetValue(key, "languser", tw.reg.lang, RegistryValueKind.String);
+                Registry.SetValue(key, "langReport", tw.reg.langReport, RegistryValueKind.String);
+                Registry.SetValue(key, "ReportZoomPreviewImage", 1, RegistryValueKind.DWord);
+                Registry.SetValue(key, "ReportZoomPreviewList", 1, RegistryValueKind.DWord);
+                Registry.SetValue(key, "ReportZoomPreviewReceiptPayment", 1, RegistryValueKind.DWord);
+                Registry.SetValue(key, "ReportZoomPreview", 1, RegistryValueKind.DWord);
+                Registry.SetValue(key, "UShowForm", "1", RegistryValueKind.DWord);
                 // With the slashes removed, the date is an eight-digit number, which fits in a
                 // DWord.
-                Microsoft.Win32.Registry.SetValue(a, "UCheck", d.Replace("/", ""), Microsoft.Win32.RegistryValueKind.DWord);
-                Microsoft.Win32.Registry.SetValue(a, "UDate", d, Microsoft.Win32.RegistryValueKind.String);
-                Microsoft.Win32.Registry.SetValue(a, "URemember", d.Replace("/", ""), Microsoft.Win32.RegistryValueKind.DWord);
-                Microsoft.Win32.Registry.SetValue(a, "PrinterStatus", 0, Microsoft.Win32.RegistryValueKind.DWord);
-                Microsoft.Win32.Registry.SetValue(a, "PrinterTitleA4", "", Microsoft.Win32.RegistryValueKind.String);
-                Microsoft.Win32.Registry.SetValue(a, "PrinterTitleRoll", "", Microsoft.Win32.RegistryValueKind.String);
-                Microsoft.Win32.Registry.SetValue(a, "NetworkType", tw.reg.NetworkType, Microsoft.Win32.RegistryValueKind.DWord);
-                Microsoft.Win32.Registry.SetValue(a, "NetworkProxyType", tw.reg.NetworkProxyType, Microsoft.Win32.RegistryValueKind.DWord);
-                Microsoft.Win32.Registry.SetValue(a, "NetworkProxyTrust", tw.reg.NetworkProxyTrust, Microsoft.Win32.RegistryValueKind.DWord);
-                Microsoft.Win32.Registry.SetValue(a, "NetworkProxyaddress", tw.reg.NetworkProxyaddress, Microsoft.Win32.RegistryValueKind.String);
-                Microsoft.Win32.Registry.SetValue(a, "NetworkProxyPort", tw.reg.NetworkProxyPort, Microsoft.Win32.RegistryValueKind.String);
-                Microsoft.Win32.Registry.SetValue(a, "NetworkProxyTrustUsername", tw.reg.NetworkProxyTrustUsername, Microsoft.Win32.RegistryValueKind.String);
-                Microsoft.Win32.Registry.SetValue(a, "NetworkProxyTrustPassword", tw.reg.NetworkProxyTrustPassword, Microsoft.Win32.RegistryValueKind.String);
+                Registry.SetValue(key, "UCheck", date.Replace("/", ""), RegistryValueKind.DWord);
+                Registry.SetValue(key, "UDate", date, RegistryValueKind.String);
+                Registry.SetValue(key, "URemember", date.Replace("/", ""), RegistryValueKind.DWord);
+                Registry.SetValue(key, "PrinterStatus", 0, RegistryValueKind.DWord);
+                Registry.SetValue(key, "PrinterTitleA4", "", RegistryValueKind.String);
+                Registry.SetValue(key, "PrinterTitleRoll", "", RegistryValueKind.String);
+                Registry.SetValue(key, "NetworkType", tw.reg.NetworkType, RegistryValueKind.DWord);
+                Registry.SetValue(key, "NetworkProxyType", tw.reg.NetworkProxyType, RegistryValueKind.DWord);
+                Registry.SetValue(key, "NetworkProxyTrust", tw.reg.NetworkProxyTrust, RegistryValueKind.DWord);
+                Registry.SetValue(key, "NetworkProxyaddress", tw.reg.NetworkProxyaddress, RegistryValueKind.String);
+                Registry.SetValue(key, "NetworkProxyPort", tw.reg.NetworkProxyPort, RegistryValueKind.String);
+                Registry.SetValue(key, "NetworkProxyTrustUsername", tw.reg.NetworkProxyTrustUsername, RegistryValueKind.String);
+                Registry.SetValue(key, "NetworkProxyTrustPassword", tw.reg.NetworkProxyTrustPassword, RegistryValueKind.String);
                 if (k)
                 {
-                    Microsoft.Win32.Registry.SetValue(a, "ShowImageAutomatic", true, Microsoft.Win32.RegistryValueKind.DWord);
-                    Microsoft.Win32.Registry.SetValue(a, "ShowTipOnStartUp", true, Microsoft.Win32.RegistryValueKind.DWord);
-                    Microsoft.Win32.Registry.SetValue(a, "LastUserEnter", "admin", Microsoft.Win32.RegistryValueKind.String);
-                    Microsoft.Win32.Registry.SetValue(a, "LastUserEnterDate", d, Microsoft.Win32.RegistryValueKind.String);
-                    Microsoft.Win32.Registry.SetValue(a, "LastUserEnterTime", string.Format("{0:HH:mm:ss}", DateTime.Now), Microsoft.Win32.RegistryValueKind.String);
-                    Microsoft.Win32.Registry.SetValue(a, "LastUserExitDate", d, Microsoft.Win32.RegistryValueKind.String);
-                    Microsoft.Win32.Registry.SetValue(a, "LastUserExitTime", string.Format("{0:HH:mm:ss}", DateTime.Now), Microsoft.Win32.RegistryValueKind.String);
+                    Registry.SetValue(key, "ShowImageAutomatic", true, RegistryValueKind.DWord);
+                    Registry.SetValue(key, "ShowTipOnStartUp", true, RegistryValueKind.DWord);
+                    Registry.SetValue(key, "LastUserEnter", "admin", RegistryValueKind.String);
+                    Registry.SetValue(key, "LastUserEnterDate", date, RegistryValueKind.String);
+                    Registry.SetValue(key, "LastUserEnterTime", string.Format("{0:HH:mm:ss}", DateTime.Now), RegistryValueKind.String);
+                    Registry.SetValue(key, "LastUserExitDate", date, RegistryValueKind.String);
+                    Registry.SetValue(key, "LastUserExitTime", string.Format("{0:HH:mm:ss}", DateTime.Now), RegistryValueKind.String);
                     // Without a value kind these are stored as strings.
-                    Microsoft.Win32.Registry.SetValue(a, "DbSQLLocalDB", "0");
-                    Microsoft.Win32.Registry.SetValue(a, "DbSQLExpress", "0");
-                    Microsoft.Win32.Registry.SetValue(a, "DbSQLServer", "0");
-                    Microsoft.Win32.Registry.SetValue(a, "DblstbrName", "");
+                    Registry.SetValue(key, "DbSQLLocalDB", "0");
+                    Registry.SetValue(key, "DbSQLExpress", "0");
+                    Registry.SetValue(key, "DbSQLServer", "0");
+                    Registry.SetValue(key, "DblstbrName", "");
                 }
 
             }
             catch (Exception)
             {
-                f = false;
+                ok = false;
             }
-            return f;
+            return ok;
         }
     }
 }
