@@ -11,63 +11,51 @@ internal class cGet
     /// </summary>
     public static void DateLocal()
     {
-        string text_;
-        string text_2;
-        string text_3;
         GregorianCalendar gregorianCalendar = new GregorianCalendar();
         DateTime utcNow = DateTime.UtcNow;
         DateTime now = DateTime.Now;
-        int year = gregorianCalendar.GetYear(utcNow);
-        text_ = year.ToString();
-        int month = gregorianCalendar.GetMonth(utcNow);
-        text_2 = month.ToString();
-        int dayOfMonth = gregorianCalendar.GetDayOfMonth(utcNow);
-        text_3 = dayOfMonth.ToString();
+        string year = gregorianCalendar.GetYear(utcNow).ToString();
+        string month = gregorianCalendar.GetMonth(utcNow).ToString();
+        string day = gregorianCalendar.GetDayOfMonth(utcNow).ToString();
         // Pads day and month to two digits, so "2024/3/5" becomes "2024/03/05" and every date has
         // the fixed form yyyy/MM/dd.
-        if (text_3.Length != 2)
+        if (day.Length != 2)
         {
-            text_3 = "0" + text_3;
+            day = "0" + day;
         }
-        if (text_2.Length != 2)
+        if (month.Length != 2)
         {
-            text_2 = "0" + text_2;
+            month = "0" + month;
         }
         // DateU is taken from UTC and DateG from local time, so the two can differ by a day near
         // midnight.
-        cStructure.myDate.DateU = text_ + "/" + text_2 + "/" + text_3;
-        int year2 = gregorianCalendar.GetYear(now);
-        text_ = year2.ToString();
-        int month2 = gregorianCalendar.GetMonth(now);
-        text_2 = month2.ToString();
-        int dayOfMonth2 = gregorianCalendar.GetDayOfMonth(now);
-        text_3 = dayOfMonth2.ToString();
-        if (text_3.Length != 2)
+        cStructure.myDate.DateU = year + "/" + month + "/" + day;
+        year = gregorianCalendar.GetYear(now).ToString();
+        month = gregorianCalendar.GetMonth(now).ToString();
+        day = gregorianCalendar.GetDayOfMonth(now).ToString();
+        if (day.Length != 2)
         {
-            text_3 = "0" + text_3;
+            day = "0" + day;
         }
-        if (text_2.Length != 2)
+        if (month.Length != 2)
         {
-            text_2 = "0" + text_2;
+            month = "0" + month;
         }
-        cStructure.myDate.DateG = text_ + "/" + text_2 + "/" + text_3;
+        cStructure.myDate.DateG = year + "/" + month + "/" + day;
         // The Hijri date uses local time, like DateG, not UTC.
         UmAlQuraCalendar umAlQuraCalendar = new UmAlQuraCalendar();
-        int year3 = umAlQuraCalendar.GetYear(now);
-        text_ = year3.ToString();
-        int month3 = umAlQuraCalendar.GetMonth(now);
-        text_2 = month3.ToString();
-        int dayOfMonth3 = umAlQuraCalendar.GetDayOfMonth(now);
-        text_3 = dayOfMonth3.ToString();
-        if (text_3.Length != 2)
+        year = umAlQuraCalendar.GetYear(now).ToString();
+        month = umAlQuraCalendar.GetMonth(now).ToString();
+        day = umAlQuraCalendar.GetDayOfMonth(now).ToString();
+        if (day.Length != 2)
         {
-            text_3 = "0" + text_3;
+            day = "0" + day;
         }
-        if (text_2.Length != 2)
+        if (month.Length != 2)
         {
-            text_2 = "0" + text_2;
+            month = "0" + month;
         }
-        cStructure.myDate.DateH = text_ + "/" + text_2 + "/" + text_3;
+        cStructure.myDate.DateH = year + "/" + month + "/" + day;
         cStructure.myDate.TimeU = string.Format("{0:HH:mm:ss}", utcNow);
         // "t" gives only the first character of the current culture's AM/PM designator.
         cStructure.myDate.TimeLong = string.Format("{0:hh:mm:ss t}", now);
