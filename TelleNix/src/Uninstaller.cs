@@ -336,7 +336,6 @@ namespace TelleNix
             tw.ImageList_Structure im= new tw.ImageList_Structure();
             try{
             tw.ImageMain_Structure im2;
-            tw.Image_Structure[] im3=new tw.Image_Structure[100];
             int ImageMain_Struct_Size=Marshal.SizeOf(typeof(tw.ImageMain_Structure));
             int Image_Struct_Size=Marshal.SizeOf(typeof(tw.Image_Structure));
             FileStream str=null;

@@ -310,47 +310,46 @@ namespace Velvevia
         /// </summary>
         private static string ReadFile(string the,int a, int b, int c)
         {
-            String TheResult = "";
-            String aa = "";
+            string result = "";
+            string path;
             // When the host is the setup program itself, the files are under the Velvevia
             // subfolder.
-            if (System.Windows.Forms.Application.ProductName == "VelteNo")
+            if (Application.ProductName == "VelteNo")
             {
-                aa = System.Windows.Forms.Application.StartupPath + @"\Velvevia\" + the;
+                path = Application.StartupPath + @"\Velvevia\" + the;
             }
             else
             {
-                aa = System.Windows.Forms.Application.StartupPath + @"\" + the;
+                path = Application.StartupPath + @"\" + the;
             }
-            var f2 = new FileInfo(aa);
-            if (f2.Exists)
+            if (File.Exists(path))
             {
 
                 try
                 {
-                    using (var stream1 = new FileStream(aa, FileMode.Open, FileAccess.Read))
+                    using (var stream1 = new FileStream(path, FileMode.Open, FileAccess.Read))
                     {
                         using (BinaryReader reader = new BinaryReader(stream1))
                         {
                             // The expected header bytes are the first tw.num[146] entries of
                             // tw.num.
-                            byte[] No = Velvevia.cCS.f(tw.num[146], tw.num, 0);
-                            byte[] po = new byte[No.Length];
+                            byte[] header = f(tw.num[146], tw.num, 0);
+                            byte[] read = new byte[header.Length];
 
-                            char[] bwr = new char[c];
+                            char[] chars = new char[c];
 
-                            reader.Read(po, 0, No.Length);
-                            reader.Read(bwr, 0, c);
-                            char[] WD = new Velvevia.cFa("kamal", a.ToString(), b.ToString(), c.ToString(), "true", null, bwr, null).rc;
+                            reader.Read(read, 0, header.Length);
+                            reader.Read(chars, 0, c);
+                            char[] decoded = new Velvevia.cFa("kamal", a.ToString(), b.ToString(), c.ToString(), "true", null, chars, null).rc;
                             for (int i = 0; i < a; i++)
                             {
-                                TheResult += WD[i];
+                                result += decoded[i];
                             }
                             reader.Close();
                             stream1.Close();
                             // The header is checked only after the body has been read and the
                             // streams closed.
-                            if (!Velvevia.cCS.Equality(po, No))
+                            if (!Equality(read, header))
                             {
                                 return null;
                             }
@@ -363,7 +362,7 @@ namespace Velvevia
                 }
             }
 
-            return TheResult;
+            return result;
         }
 
 		/// <summary>
@@ -373,20 +372,18 @@ namespace Velvevia
 		private MemoryStream getIcon(string nName)
 		{
 			MemoryStream image1 = new MemoryStream();
-			string join;
-			join = System.Windows.Forms.Application.StartupPath + @"\Velvevia\" + tw.pr.h[1];
+			string join = Application.StartupPath + @"\Velvevia\" + tw.pr.h[1];
 			string[] fix = new string[2] { tw.pr.PID.ToString(), tw.pr.NameEN };
 			tw.ImageList_Structure I = ReadImagePack(join, fix);
 			if ((I.image != null) && (I.fileCount > 0))
 			{
-				FileStream inFile = new FileStream(join, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+				FileStream inFile = new FileStream(join, FileMode.Open, FileAccess.Read);
 				BinaryReader binReader = new BinaryReader(inFile);
-				int size1 = System.Runtime.InteropServices.Marshal.SizeOf(typeof(tw.ImageMain_Structure));
-				int size2 = System.Runtime.InteropServices.Marshal.SizeOf(typeof(tw.Image_Structure));
-				byte[] b;
+				int size1 = Marshal.SizeOf(typeof(tw.ImageMain_Structure));
+				int size2 = Marshal.SizeOf(typeof(tw.Image_Structure));
 				// The data region is assumed to start after 128 lead bytes, the main header and a
 				// fixed table of 100 entry slots, whatever fileCount is.
-				b = new byte[128 + size1 + (size2 * 100)];
+				byte[] b = new byte[128 + size1 + (size2 * 100)];
 				binReader.Read(b, 0, b.Length);
 				for (int i = 0; i < I.fileCount; i++)
 				{
@@ -396,8 +393,7 @@ namespace Velvevia
 					binReader.Read(b, 0, b.Length);
 					if (I.image[i].Name == nName)
 					{
-						MemoryStream image2 = new MemoryStream(b);
-						image1 = image2;
+						image1 = new MemoryStream(b);
 					}
 				}
 				inFile.Close();
@@ -409,21 +405,19 @@ namespace Velvevia
 		/// Same walk as getIcon, but the result is decoded as an Image. It returns null when
 		/// nothing matches.
 		/// </summary>
-		private System.Drawing.Image getImage(string nName)
+		private Image getImage(string nName)
 		{
-			System.Drawing.Image image = null;
-			string join;
-			join = System.Windows.Forms.Application.StartupPath + @"\Velvevia\" + tw.pr.h[1];
+			Image image = null;
+			string join = Application.StartupPath + @"\Velvevia\" + tw.pr.h[1];
 			string[] fix = new string[] { tw.pr.PID.ToString(), tw.pr.NameEN };
 			tw.ImageList_Structure I = ReadImagePack(join, fix);
 			if ((I.image != null) && (I.fileCount > 0))
 			{
-				FileStream inFile = new FileStream(join, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+				FileStream inFile = new FileStream(join, FileMode.Open, FileAccess.Read);
 				BinaryReader binReader = new BinaryReader(inFile);
-				int size1 = System.Runtime.InteropServices.Marshal.SizeOf(typeof(tw.ImageMain_Structure));
-				int size2 = System.Runtime.InteropServices.Marshal.SizeOf(typeof(tw.Image_Structure));
-				byte[] b;
-				b = new byte[128 + size1 + (size2 * 100)];
+				int size1 = Marshal.SizeOf(typeof(tw.ImageMain_Structure));
+				int size2 = Marshal.SizeOf(typeof(tw.Image_Structure));
+				byte[] b = new byte[128 + size1 + (size2 * 100)];
 				binReader.Read(b, 0, b.Length);
 				for (int i = 0; i < I.fileCount; i++)
 				{
@@ -432,7 +426,7 @@ namespace Velvevia
 					if (I.image[i].Name == nName)
 					{
 						MemoryStream image2 = new MemoryStream(b);
-						image = System.Drawing.Image.FromStream(image2);
+						image = Image.FromStream(image2);
 					}
 				}
 				inFile.Close();
@@ -483,31 +477,27 @@ namespace Velvevia
 		/// </summary>
 		tw.ImageList_Structure ReadImagePack(string MyPath, string[] fix)
         {
-            tw.ImageList_Structure IL;
-            IL = new tw.ImageList_Structure();
+            tw.ImageList_Structure IL = new tw.ImageList_Structure();
             try
             {
-                tw.ImageMain_Structure IM;
-                IM = new tw.ImageMain_Structure();
                 byte[] b;
 
-                int size1 = System.Runtime.InteropServices.Marshal.SizeOf(typeof(tw.ImageMain_Structure));
-                int size2 = System.Runtime.InteropServices.Marshal.SizeOf(typeof(tw.Image_Structure));
+                int size1 = Marshal.SizeOf(typeof(tw.ImageMain_Structure));
+                int size2 = Marshal.SizeOf(typeof(tw.Image_Structure));
 
                 try
                 {
-                    FileStream inFile = new FileStream(MyPath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                    FileStream inFile = new FileStream(MyPath, FileMode.Open, FileAccess.Read);
                     BinaryReader binReader = new BinaryReader(inFile);
-                    byte[] No = Velvevia.cCS.f(tw.num[146], tw.num, 0);
-                    byte[] po = new byte[No.Length];
-                    binReader.Read(po, 0, No.Length);
+                    byte[] header = f(tw.num[146], tw.num, 0);
+                    binReader.Read(new byte[header.Length], 0, header.Length);
                     b = new byte[size1];
                     binReader.Read(b, 0, b.Length);
                     
                     // The buffer is pinned so that its address stays valid while the struct is
                     // marshalled out of it.
-                    System.Runtime.InteropServices.GCHandle gcHandle = System.Runtime.InteropServices.GCHandle.Alloc(b, GCHandleType.Pinned);
-                    IM = (tw.ImageMain_Structure)System.Runtime.InteropServices.Marshal.PtrToStructure(gcHandle.AddrOfPinnedObject(), typeof(tw.ImageMain_Structure));
+                    GCHandle gcHandle = GCHandle.Alloc(b, GCHandleType.Pinned);
+                    tw.ImageMain_Structure IM = (tw.ImageMain_Structure)Marshal.PtrToStructure(gcHandle.AddrOfPinnedObject(), typeof(tw.ImageMain_Structure));
                     gcHandle.Free();
                     
                     IL.ProductName = IM.ProductName;
@@ -523,8 +513,8 @@ namespace Velvevia
                     for (int i = 0; i < IL.fileCount; i++)
                     {
                         binReader.Read(b, 0, b.Length);
-                        System.Runtime.InteropServices.GCHandle gcHandle2 = System.Runtime.InteropServices.GCHandle.Alloc(b, GCHandleType.Pinned);
-                        IL.image[i] = (tw.Image_Structure)System.Runtime.InteropServices.Marshal.PtrToStructure(gcHandle2.AddrOfPinnedObject(), typeof(tw.Image_Structure));
+                        GCHandle gcHandle2 = GCHandle.Alloc(b, GCHandleType.Pinned);
+                        IL.image[i] = (tw.Image_Structure)Marshal.PtrToStructure(gcHandle2.AddrOfPinnedObject(), typeof(tw.Image_Structure));
                         gcHandle2.Free();
                         // Fixed-length string fields are padded with NULs, so these are stripped
                         // before any name comparison.
