@@ -5,9 +5,9 @@ using System.Runtime.InteropServices;
 using System.Threading;
 
 /// <summary>
-/// State shared by the setup (003) and the uninstaller (004), compiled into both: the loaded
-/// product descriptor (pr), the default settings (reg), folders (fo), the descriptor format (num,
-/// com), the single-instance mutex (m) and the records of the image pack.
+/// State shared by the setup (VelteNo) and the uninstaller (TelleNix), compiled into both: the
+/// loaded product descriptor (pr), the default settings (reg), folders (fo), the descriptor format
+/// (num, com), the single-instance mutex (m) and the records of the image pack.
 /// </summary>
 class tw
 {
@@ -44,11 +44,11 @@ class tw
         public static string[] f;
         public static string[] oiu;
         public static string CNa;
-        public static Image RL;
-        public static Image LO;
-        public static Image MBG;
-        public static Image BG;
-        public static Icon IM;
+        public static Image IconVelveviaLogo;
+        public static Image Logo;
+        public static Image BackGroundMain;
+        public static Image BackGround;
+        public static Icon IconMain;
     }
 
     public class reg

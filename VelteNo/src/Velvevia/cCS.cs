@@ -283,18 +283,18 @@ namespace Velvevia
         /// Loads the branding images. Missing images come back null and do not fail the call. Only
         /// a failure to build the main icon returns false.
         /// </summary>
-        bool j()
+        bool LoadImages()
         {
             bool a = true;             
-            tw.pr.RL = getImage("IconVelveviaLogo");
-            tw.pr.LO = getImage("Logo");
-            tw.pr.MBG = getImage("BackGroundMain");
-            tw.pr.BG = getImage("BackGround");
+            tw.pr.IconVelveviaLogo = getImage("IconVelveviaLogo");
+            tw.pr.Logo = getImage("Logo");
+            tw.pr.BackGroundMain = getImage("BackGroundMain");
+            tw.pr.BackGround = getImage("BackGround");
             try
             {
                 // getIcon returns an empty stream when the entry is missing, so the Icon
                 // constructor throws and this returns false.
-                tw.pr.IM = new System.Drawing.Icon(getIcon("IconMain"));
+                tw.pr.IconMain = new Icon(getIcon("IconMain"));
             }
             catch 
             {
