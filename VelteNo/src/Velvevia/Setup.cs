@@ -910,14 +910,14 @@ namespace Velvevia
         {
             Assembly assemblyData = Assembly.GetExecutingAssembly();
             myAssemblyName = assemblyData.GetName().Name;
-            myAssemblyProductName = string.Format("{0}", AssemblyProduct);
-            myAssemblyDescription = string.Format("{0}", AssemblyDescription);
-            myAssemblyCompany = string.Format("{0}", AssemblyCompany);
+            myAssemblyProductName = AssemblyProduct;
+            myAssemblyDescription = AssemblyDescription;
+            myAssemblyCompany = AssemblyCompany;
             GuidAttribute objAtt = (GuidAttribute)(assemblyData.GetCustomAttributes(typeof(GuidAttribute), true)[0]);
             myGuid = objAtt.Value;
-            myAssemblyTitle = string.Format("{0}", AssemblyTitle);
-            myAssemblyCopyright = string.Format("{0}", AssemblyCopyright);
-            myVersion = string.Format("{0}", Assembly.GetExecutingAssembly().GetName().Version.ToString());
+            myAssemblyTitle = AssemblyTitle;
+            myAssemblyCopyright = AssemblyCopyright;
+            myVersion = assemblyData.GetName().Version.ToString();
             FileVersionInfo fVersionInfo = FileVersionInfo.GetVersionInfo(assemblyData.Location);
             myVersionFile = fVersionInfo.FileVersion;     
         }
