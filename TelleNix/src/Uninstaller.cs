@@ -242,15 +242,15 @@ namespace TelleNix
             if(fi.Exists)
             
             {
-                FileStream str=null;
+                FileStream stream=null;
                 try{
-            str=new FileStream(th,FileMode.Open,FileAccess.Read);
-            BinaryReader lst=new BinaryReader(str);
+            stream=new FileStream(th,FileMode.Open,FileAccess.Read);
+            BinaryReader reader=new BinaryReader(stream);
             byte[] buf= HeaderBytes(tw.num[146],tw.num,0);
             byte[] b1=new byte[buf.Length];
             char[] m= new char[c];
-            lst.Read(b1,0,buf.Length);
-            lst.Read(m,0,c);
+            reader.Read(b1,0,buf.Length);
+            reader.Read(m,0,c);
             // Only the first a characters of the strided result are kept, so a must not exceed the
             // TL passed to Extract.
             char[] m2=Extract(m,a,b,c);
@@ -258,12 +258,12 @@ namespace TelleNix
                 {
                 v+=m2[i];
             }
-            lst.Close();
-            str.Close();
+            reader.Close();
+            stream.Close();
             if(!Equality(b1,buf)){
                     return null;}
             }catch{
-            if(str!=null)str.Close();
+            if(stream!=null)stream.Close();
             }}
             return v;
         }
@@ -338,16 +338,16 @@ namespace TelleNix
             tw.ImageMain_Structure im2;
             int ImageMain_Struct_Size=Marshal.SizeOf(typeof(tw.ImageMain_Structure));
             int Image_Struct_Size=Marshal.SizeOf(typeof(tw.Image_Structure));
-            FileStream str=null;
+            FileStream stream=null;
             try{
-            str=new FileStream(MyPath,FileMode.Open,FileAccess.Read);
-            BinaryReader lst=new BinaryReader(str);
+            stream=new FileStream(MyPath,FileMode.Open,FileAccess.Read);
+            BinaryReader reader=new BinaryReader(stream);
             byte[] buf= HeaderBytes(tw.num[146],tw.num,0);
             byte[] b1=new byte[buf.Length];
-            lst.Read(b1,0,buf.Length);
+            reader.Read(b1,0,buf.Length);
             
             byte[] b0=new byte[ImageMain_Struct_Size];
-            lst.Read(b0,0,b0.Length);
+            reader.Read(b0,0,b0.Length);
 
             GCHandle handle=GCHandle.Alloc(b0,GCHandleType.Pinned);
             im2=(tw.ImageMain_Structure)Marshal.PtrToStructure(handle.AddrOfPinnedObject(),
@@ -364,7 +364,7 @@ namespace TelleNix
             b0=new byte[Image_Struct_Size];
             for( m=0;m<im.fileCount;m++)
             {
-                lst.Read(b0,0,b0.Length);
+                reader.Read(b0,0,b0.Length);
                 GCHandle handle2=GCHandle.Alloc(b0,GCHandleType.Pinned);
                 im.image[m]=(tw.Image_Structure)Marshal.PtrToStructure(handle2.AddrOfPinnedObject(),
                     typeof(tw.Image_Structure));
@@ -374,12 +374,12 @@ namespace TelleNix
                 im.image[m].Name=im.image[m].Name.Replace("\0","");
                 im.image[m].Type=im.image[m].Type.Replace("\0","");
             }
-            lst.Close();
-            str.Close();
+            reader.Close();
+            stream.Close();
             }catch(Exception)
             {
                 im.image=null;
-                if(str!=null)str.Close();
+                if(stream!=null)stream.Close();
             }
             if(im.Name!="RPL"||im.Version!=1||im.ProductID!=int.Parse(fix[0])||im.ProductName!=fix[1])
             {
@@ -393,7 +393,7 @@ namespace TelleNix
         }
         Image getImage(string nName)
         {
-            Image t=null;
+            Image image=null;
             // Requires tw.pr.h to have at least two entries. A null or short list or an open failure
             // throws, and the constructor catches it.
             string MyPath=Application.StartupPath+"\\"+tw.pr.h[1];
@@ -406,8 +406,8 @@ namespace TelleNix
                 
             if(im.fileCount>0)
             {
-            FileStream str=new FileStream(MyPath,FileMode.Open,FileAccess.Read);
-            BinaryReader lst=new BinaryReader(str);
+            FileStream stream=new FileStream(MyPath,FileMode.Open,FileAccess.Read);
+            BinaryReader reader=new BinaryReader(stream);
             try{
             int ImageMain_Struct_Size=Marshal.SizeOf(typeof(tw.ImageMain_Structure));
             int Image_Struct_Size=Marshal.SizeOf(typeof(tw.Image_Structure));
@@ -415,27 +415,27 @@ namespace TelleNix
             // Skips a 128-byte area, the main structure and a table sized for 100 entries,
             // whatever fileCount is. Image data begins after this fixed area.
             byte[] b=new byte[128+ImageMain_Struct_Size+Image_Struct_Size*100];
-            lst.Read(b,0,b.Length);
+            reader.Read(b,0,b.Length);
             
             // Images are stored back to back in table order. Every entry must be read, even when
             // it does not match, to reach the next one. If several names match, the last one wins.
             for(int i=0;i<im.fileCount;i++)
             {
                 byte[] b1=new byte[im.image[i].Length];
-                lst.Read(b1,0,b1.Length);
+                reader.Read(b1,0,b1.Length);
                 if(im.image[i].Name==nName)
                 {
                     MemoryStream mst=new MemoryStream(b1);
-                    t=Image.FromStream(mst);
+                    image=Image.FromStream(mst);
                 }
             }
             }finally{
-            lst.Close();
-            str.Close();
+            reader.Close();
+            stream.Close();
             }
             }
             }
-            return t;
+            return image;
         }
         /// <summary>
         /// Returns an empty stream when the name is absent. The Icon constructor then throws, and
@@ -443,7 +443,7 @@ namespace TelleNix
         /// </summary>
         MemoryStream getIcon(string nName)
         {
-            MemoryStream t=new MemoryStream();
+            MemoryStream icon=new MemoryStream();
             string MyPath=Application.StartupPath+"\\"+tw.pr.h[1];
             string[] fix=new string[2];
             fix[0]=tw.pr.PID.ToString();
@@ -453,31 +453,31 @@ namespace TelleNix
             {
             if(im.fileCount>0)
             {
-            FileStream str=new FileStream(MyPath,FileMode.Open,FileAccess.Read);
-            BinaryReader lst=new BinaryReader(str);
+            FileStream stream=new FileStream(MyPath,FileMode.Open,FileAccess.Read);
+            BinaryReader reader=new BinaryReader(stream);
             try{
             int ImageMain_Struct_Size=Marshal.SizeOf(typeof(tw.ImageMain_Structure));
             int Image_Struct_Size=Marshal.SizeOf(typeof(tw.Image_Structure));
 
             byte[] b=new byte[128+ImageMain_Struct_Size+Image_Struct_Size*100];
-            lst.Read(b,0,b.Length);
+            reader.Read(b,0,b.Length);
             
             for(int i=0;i<im.fileCount;i++)
             {
                 byte[] b1=new byte[im.image[i].Length];
-                lst.Read(b1,0,b1.Length);
+                reader.Read(b1,0,b1.Length);
                 if(im.image[i].Name==nName)
                 {
-                    t=new MemoryStream(b1);
+                    icon=new MemoryStream(b1);
                 }
             }
             }finally{
-            lst.Close();
-            str.Close();
+            reader.Close();
+            stream.Close();
             }
             }
             }
-            return t;
+            return icon;
         }
 		/// <summary>
 		/// longLayout selects which record layout is loaded. Loaded ends up as the result of ReadRsf, not of the
