@@ -20,7 +20,7 @@ namespace Velvevia
 		public Installer(bool longLayout)
         {
 			Loaded = false;
-            Velvevia.cCS descriptor = new Velvevia.cCS();
+            cCS descriptor = new cCS();
             if (longLayout)
             {
                 descriptor.Load(tw.num[151], tw.num[136], tw.num[155], tw.num[144], tw.com.Substring(24, 4), true);
@@ -30,7 +30,7 @@ namespace Velvevia
                     {
                         Loaded = true;
                     }
-                    Velvevia.cCS setupFiles = new Velvevia.cCS();
+                    cCS setupFiles = new cCS();
                     setupFiles.LoadSetupFiles();
                 }
             }
@@ -43,7 +43,7 @@ namespace Velvevia
                     {
                         Loaded = true;
                     }
-                    Velvevia.cCS setupFiles = new Velvevia.cCS();
+                    cCS setupFiles = new cCS();
                     setupFiles.LoadSetupFiles();
                 }
             }

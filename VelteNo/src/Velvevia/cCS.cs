@@ -340,7 +340,7 @@ namespace Velvevia
 
                             reader.Read(read, 0, header.Length);
                             reader.Read(chars, 0, c);
-                            char[] decoded = new Velvevia.cFa("kamal", a.ToString(), b.ToString(), c.ToString(), "true", null, chars, null).rc;
+                            char[] decoded = new cFa("kamal", a.ToString(), b.ToString(), c.ToString(), "true", null, chars, null).rc;
                             for (int i = 0; i < a; i++)
                             {
                                 result += decoded[i];
