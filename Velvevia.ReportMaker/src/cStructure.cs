@@ -1024,33 +1024,29 @@ internal class cStructure
     /// </summary>
     public ContentAlignment My_TextAlignSTR(int iAlign)
     {
+        switch (iAlign)
         {
-            int _switchVar_0 = iAlign;
-            switch (_switchVar_0)
-            {
-                case 1:
-                    return ContentAlignment.TopLeft;
-                case 2:
-                    return ContentAlignment.TopCenter;
-                case 4:
-                    return ContentAlignment.TopRight;
-                case 16:
-                    return ContentAlignment.MiddleLeft;
-                case 32:
-                    return ContentAlignment.MiddleCenter;
-                case 64:
-                    return ContentAlignment.MiddleRight;
-                case 256:
-                    return ContentAlignment.BottomLeft;
-                case 512:
-                    return ContentAlignment.BottomCenter;
-                case 1024:
-                    return ContentAlignment.BottomRight;
-                default:
-                    return ContentAlignment.MiddleCenter;
-            }
+            case 1:
+                return ContentAlignment.TopLeft;
+            case 2:
+                return ContentAlignment.TopCenter;
+            case 4:
+                return ContentAlignment.TopRight;
+            case 16:
+                return ContentAlignment.MiddleLeft;
+            case 32:
+                return ContentAlignment.MiddleCenter;
+            case 64:
+                return ContentAlignment.MiddleRight;
+            case 256:
+                return ContentAlignment.BottomLeft;
+            case 512:
+                return ContentAlignment.BottomCenter;
+            case 1024:
+                return ContentAlignment.BottomRight;
+            default:
+                return ContentAlignment.MiddleCenter;
         }
-
     }
 
     /// <summary>
@@ -1060,33 +1056,29 @@ internal class cStructure
     /// </summary>
     public StringFormatFlags My_FormatFlags(int iFlags)
     {
+        switch (iFlags)
         {
-            int _switchVar_1 = iFlags;
-            switch (_switchVar_1)
-            {
-                case 1:
-                    return StringFormatFlags.DirectionRightToLeft;
-                case 2:
-                    return StringFormatFlags.DirectionVertical;
-                case 32:
-                    return StringFormatFlags.DisplayFormatControl;
-                case 4:
-                    return StringFormatFlags.FitBlackBox;
-                case 8192:
-                    return StringFormatFlags.LineLimit;
-                case 2048:
-                    return StringFormatFlags.MeasureTrailingSpaces;
-                case 16384:
-                    return StringFormatFlags.NoClip;
-                case 1024:
-                    return StringFormatFlags.NoFontFallback;
-                case 4096:
-                    return StringFormatFlags.NoWrap;
-                default:
-                    return StringFormatFlags.DirectionRightToLeft;
-            }
+            case 1:
+                return StringFormatFlags.DirectionRightToLeft;
+            case 2:
+                return StringFormatFlags.DirectionVertical;
+            case 32:
+                return StringFormatFlags.DisplayFormatControl;
+            case 4:
+                return StringFormatFlags.FitBlackBox;
+            case 8192:
+                return StringFormatFlags.LineLimit;
+            case 2048:
+                return StringFormatFlags.MeasureTrailingSpaces;
+            case 16384:
+                return StringFormatFlags.NoClip;
+            case 1024:
+                return StringFormatFlags.NoFontFallback;
+            case 4096:
+                return StringFormatFlags.NoWrap;
+            default:
+                return StringFormatFlags.DirectionRightToLeft;
         }
-
     }
 
     /// <summary>
@@ -1094,19 +1086,16 @@ internal class cStructure
     /// </summary>
     public RightToLeft My_RightToLeft(int n)
     {
+        switch (n)
         {
-            int _switchVar_2 = n;
-            switch (_switchVar_2)
-            {
-                case 0:
-                    return RightToLeft.No;
-                case 1:
-                    return RightToLeft.Yes;
-                case 2:
-                    return RightToLeft.Inherit;
-                default:
-                    return RightToLeft.Inherit;
-            }
+            case 0:
+                return RightToLeft.No;
+            case 1:
+                return RightToLeft.Yes;
+            case 2:
+                return RightToLeft.Inherit;
+            default:
+                return RightToLeft.Inherit;
         }
     }
     /// <summary>
@@ -1115,23 +1104,20 @@ internal class cStructure
     /// </summary>
     public PictureBoxSizeMode my_PictureBoxSizeMode(int n)
     {
+        switch (n)
         {
-            int _switchVar_3 = n;
-            switch (_switchVar_3)
-            {
-                case 2:
-                    return PictureBoxSizeMode.AutoSize;
-                case 3:
-                    return PictureBoxSizeMode.CenterImage;
-                case 1:
-                    return PictureBoxSizeMode.StretchImage;
-                case 0:
-                    return PictureBoxSizeMode.Normal;
-                case 4:
-                    return PictureBoxSizeMode.Zoom;
-                default:
-                    return PictureBoxSizeMode.Normal;
-            }
+            case 2:
+                return PictureBoxSizeMode.AutoSize;
+            case 3:
+                return PictureBoxSizeMode.CenterImage;
+            case 1:
+                return PictureBoxSizeMode.StretchImage;
+            case 0:
+                return PictureBoxSizeMode.Normal;
+            case 4:
+                return PictureBoxSizeMode.Zoom;
+            default:
+                return PictureBoxSizeMode.Normal;
         }
     }
 }

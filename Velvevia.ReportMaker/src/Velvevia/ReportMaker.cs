@@ -45,7 +45,7 @@ namespace Velvevia {
         /// Holds up to 512 override entries; a 513th distinct control name overflows the array and
         /// throws, since no Add method checks the bound.
         /// </summary>
-        private cStructure.StyleUser_struct[] AddRangetext = new cStructure.StyleUser_struct[512];
+        private cStructure.StyleUser_struct[] AddRangetext = new cStructure.StyleUser_struct[cStructure.MaxControl];
         public string StyleDefaultAdd = "00000000000000000000000000000000000";
 
         private bool isRightToLeftChange = false;
@@ -516,7 +516,7 @@ namespace Velvevia {
                 {
                     // An unsupported control type only shows a warning and is skipped; the loop
                     // goes on with the next style.
-                    System.Windows.Forms.MessageBox.Show(Style[i].Type.ToString() + Environment.NewLine + "هذه الأداة غير معتمدة في هذا الإجراء", "Velvevia ReportMaker 2.0", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                    System.Windows.Forms.MessageBox.Show(Style[i].Type.ToString() + Environment.NewLine + "هذه الأداة غير معتمدة في هذا الإجراء", cStructure.MessageBoxTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 }
             }
         }
@@ -574,7 +574,7 @@ namespace Velvevia {
                 }
                 else
                 {
-                    System.Windows.Forms.MessageBox.Show(Style[i].Type.ToString() + Environment.NewLine + "هذه الأداة غير معتمدة في هذا الإجراء", "Velvevia ReportMaker 2.0", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                    System.Windows.Forms.MessageBox.Show(Style[i].Type.ToString() + Environment.NewLine + "هذه الأداة غير معتمدة في هذا الإجراء", cStructure.MessageBoxTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 }
                 
             }
@@ -703,7 +703,7 @@ namespace Velvevia {
             }
             else
             {
-                System.Windows.Forms.MessageBox.Show(Err, "Velvevia ReportMaker 2.0", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
+                System.Windows.Forms.MessageBox.Show(Err, cStructure.MessageBoxTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
             }
         }
 		/// <summary>

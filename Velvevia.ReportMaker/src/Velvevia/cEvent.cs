@@ -12,7 +12,7 @@ namespace Velvevia
         public bool IsPrint = false;
         public bool IsPrintDenied = false;
 
-        private cStructure.Control_struct[] TW_Control = new cStructure.Control_struct[512];
+        private cStructure.Control_struct[] TW_Control = new cStructure.Control_struct[cStructure.MaxControl];
         private cStructure.FileCode_struct TW_File = new cStructure.FileCode_struct();
         private string PathTEMPforImage = "";
 
@@ -106,7 +106,7 @@ namespace Velvevia
                     }
                 }
             }
-            catch (Exception ex) { System.Windows.Forms.MessageBox.Show(ex.Message, "Velvevia ReportMaker 2.0", MessageBoxButtons.YesNo, MessageBoxIcon.Error); }
+            catch (Exception ex) { System.Windows.Forms.MessageBox.Show(ex.Message, cStructure.MessageBoxTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Error); }
         }
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace Velvevia
             {
                 msg = "No printers installed. You must have a printer installed to preview or print the document." + Environment.NewLine;
                 msg += "لا يوجد طابعة مسجلة لديك ،يجب ان تنصب طابعة لكي تتمكن من معاينة وطباعة التقارير.";
-                MessageBox.Show(msg, "Velvevia ReportMaker 2.0", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(msg, cStructure.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -272,7 +272,7 @@ namespace Velvevia
             if ((Action(sender, e) == PrintAction.PrintToPrinter) && (IsPrintDenied))
             {
                 e.Cancel = true;
-                MessageBox.Show("لا تملك صلاحية لتنفيذ هذا الأمر", "Velvevia ReportMaker 2.0", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("لا تملك صلاحية لتنفيذ هذا الأمر", cStructure.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
