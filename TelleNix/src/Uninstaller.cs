@@ -512,8 +512,8 @@ namespace TelleNix
         /// </summary>
         public void Remove()
         {
-            bool userEntry= false;
-            bool userEntryWow6432=false;
+            bool userEntry;
+            bool userEntryWow6432;
             string SubKeySearch1 = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\" + tw.pr.Company + " " + tw.pr.PFolder;
             SearchSubKeys_LocalMachine(SubKeySearch1, out userEntry);
 
@@ -568,7 +568,7 @@ namespace TelleNix
         void RemoveShortcuts(bool showErrors)
         {
             // Start Menu and Desktop
-            string path = "";
+            string path;
             if(all)
             {
                 string root = tw.fo.SystemRoot();
@@ -600,8 +600,8 @@ namespace TelleNix
         void RemoveFilesAndSettings(bool showErrors)
         {
             string folder;
-            string SubKeyUninstall1 = "";
-            RegistryKey mykey;
+            string subKey;
+            RegistryKey key;
             // Files
             try{
                 // Recursively deletes the folder that holds the running executable.
@@ -617,12 +617,12 @@ namespace TelleNix
             }catch(Exception _e){if(showErrors)MessageBox.Show(_e.Message,"Uninstall");}
             // DataReg
 
-            SubKeyUninstall1 = "software\\"+tw.pr.Company;
-            mykey = Registry.CurrentUser.OpenSubKey(SubKeyUninstall1, true);
+            subKey = "software\\"+tw.pr.Company;
+            key = Registry.CurrentUser.OpenSubKey(subKey, true);
             try
             {
-                mykey.DeleteSubKeyTree(tw.pr.RTitle,false);
-                mykey.Close();
+                key.DeleteSubKeyTree(tw.pr.RTitle,false);
+                key.Close();
             }catch(Exception _e){if(showErrors)MessageBox.Show(_e.Message,"Uninstall");}
             // All-users mode clears RSCP\RSC in both the native and WOW6432Node views of
             // HKEY_LOCAL_MACHINE. Per-user mode clears it only under the current user.
@@ -630,23 +630,23 @@ namespace TelleNix
             {
                 try
                 {
-                    mykey = Registry.LocalMachine.OpenSubKey("software\\"+tw.pr.RSCP, true);
-                    mykey.DeleteSubKeyTree(tw.pr.RSC,false);
-                    mykey.Close();
+                    key = Registry.LocalMachine.OpenSubKey("software\\"+tw.pr.RSCP, true);
+                    key.DeleteSubKeyTree(tw.pr.RSC,false);
+                    key.Close();
                 }catch(Exception _e){if(showErrors)MessageBox.Show(_e.Message,"Uninstall");}
                 try
                 {
-            mykey = Registry.LocalMachine.OpenSubKey("software\\WOW6432Node\\"+tw.pr.RSCP, true);
-            mykey.DeleteSubKeyTree(tw.pr.RSC,false);
-            mykey.Close();
+            key = Registry.LocalMachine.OpenSubKey("software\\WOW6432Node\\"+tw.pr.RSCP, true);
+            key.DeleteSubKeyTree(tw.pr.RSC,false);
+            key.Close();
                 }catch(Exception _e){if(showErrors)MessageBox.Show(_e.Message,"Uninstall");}
             }else
             {
                 try
                 {
-            mykey = Registry.CurrentUser.OpenSubKey("software\\"+tw.pr.RSCP, true);
-            mykey.DeleteSubKeyTree(tw.pr.RSC,false);
-            mykey.Close();
+            key = Registry.CurrentUser.OpenSubKey("software\\"+tw.pr.RSCP, true);
+            key.DeleteSubKeyTree(tw.pr.RSC,false);
+            key.Close();
                 }catch(Exception _e){if(showErrors)MessageBox.Show(_e.Message,"Uninstall");}
             
             }
@@ -654,25 +654,25 @@ namespace TelleNix
             if(all)
             {
                 try{
-            SubKeyUninstall1 = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\";
-            mykey = Registry.LocalMachine.OpenSubKey(SubKeyUninstall1, true);
-            mykey.DeleteSubKeyTree(tw.pr.Company+" "+tw.pr.PFolder,false);
-            mykey.Close();
+            subKey = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\";
+            key = Registry.LocalMachine.OpenSubKey(subKey, true);
+            key.DeleteSubKeyTree(tw.pr.Company+" "+tw.pr.PFolder,false);
+            key.Close();
                 }catch(Exception _e){if(showErrors)MessageBox.Show(_e.Message,"Uninstall");}
                 try
                 {
-            SubKeyUninstall1 = "SOFTWARE\\WOW6432Node\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\";
-            mykey = Registry.LocalMachine.OpenSubKey(SubKeyUninstall1, true);
-            mykey.DeleteSubKeyTree(tw.pr.Company+" "+tw.pr.PFolder,false);
-            mykey.Close();
+            subKey = "SOFTWARE\\WOW6432Node\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\";
+            key = Registry.LocalMachine.OpenSubKey(subKey, true);
+            key.DeleteSubKeyTree(tw.pr.Company+" "+tw.pr.PFolder,false);
+            key.Close();
                 }catch(Exception _e){if(showErrors)MessageBox.Show(_e.Message,"Uninstall");}
             }else
             {
                 try{
-            SubKeyUninstall1 = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\";
-            mykey = Registry.CurrentUser.OpenSubKey(SubKeyUninstall1, true);
-            mykey.DeleteSubKeyTree(tw.pr.Company+" "+tw.pr.PFolder,false);
-            mykey.Close();
+            subKey = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\";
+            key = Registry.CurrentUser.OpenSubKey(subKey, true);
+            key.DeleteSubKeyTree(tw.pr.Company+" "+tw.pr.PFolder,false);
+            key.Close();
                 }catch(Exception _e){if(showErrors)MessageBox.Show(_e.Message,"Uninstall");}
             }
         }

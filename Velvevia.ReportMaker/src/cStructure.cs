@@ -719,16 +719,12 @@ internal class cStructure
     /// </summary>
     public string CharArrayToString(char[] c)
     {
-        string functionReturnValue = "";
-        int b;
-
-        functionReturnValue = "";
-        for (b = 0; b < c.Length; b++)
+        string text = "";
+        for (int b = 0; b < c.Length; b++)
         {
-            functionReturnValue = functionReturnValue + c[b];
+            text = text + c[b];
         }
-        functionReturnValue = functionReturnValue.Replace("\0", "");
-        return functionReturnValue;
+        return text.Replace("\0", "");
     }
 
     /// <summary>
@@ -1006,9 +1002,9 @@ internal class cStructure
 
         // y is the bar's top edge and x is reused as the bar's height, 100 - y, which is the
         // scaled value.
-        y1 = (short)((short)(100) - n1);
+        y1 = (short)(100 - n1);
         x1 = (short)(100 - y1);
-        y2 = (short)((short)(100) - n2);
+        y2 = (short)(100 - n2);
         x2 = (short)(100 - y2);
         g.FillRectangle(Brushes.Green, 10, y1, 20, x1);
         g.FillRectangle(Brushes.Red, 50, y2, 20, x2);

@@ -227,11 +227,8 @@ internal class cVelveviaCode
         string AsharatConnected = "";
 
         string John = "";
-        John = "";
-        John = "";
         string PointName = "";
         string Salata = "";
-        Salata = "";
 
         // The hundreds digit is the third character from the right. The " و" joiner after it is
         // cleared when the hundreds digit is 0, or when both tens and units are 0, so 300 reads as

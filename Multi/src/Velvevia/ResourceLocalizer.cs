@@ -16,7 +16,7 @@ namespace Velvevia
         {
             System.Resources.ResourceManager resourceManager;
             System.Globalization.CultureInfo culture;
-            string notFoundText = "";
+            string notFoundText;
             if (resourceSet == "Multi.Language.App")
             {
                 if (language == "ar")

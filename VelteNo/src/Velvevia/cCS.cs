@@ -24,7 +24,7 @@ namespace Velvevia
 		/// </summary>
 		public void Load(int x, int a, int b, int c, string d, bool longLayout)
 		{
-			bool f = false;
+			bool f;
             if (longLayout)
 			{
 				// The long layout takes three characters of tw.com as the file-name prefix and the

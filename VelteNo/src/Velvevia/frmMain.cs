@@ -636,8 +636,8 @@ namespace Velvevia
         {
             bool result = true;
             string target = installer.SetupPathApp + "\\" + tw.pr.PN + ".exe";
-            string desktop = "";
-            string startMenu = "";
+            string desktop;
+            string startMenu;
             if (all)
             {
                 // The all-users locations are built from the root of the system drive rather than

@@ -692,9 +692,9 @@ namespace Velvevia {
                 cEvent_Class.IsPrintDenied = IsPrintDenied;
                 // Values are truncated to short; -1 is the field default and is passed on
                 // unchanged.
-                cEvent_Class.ReportDetailHeight_Change = ((short)(ReportDetailHeight_Change));
-                cEvent_Class.ReportHeaderHeight_Change = ((short)(ReportHeaderHeight_Change));
-                cEvent_Class.PageFooterHeight_Change = ((short)(PageFooterHeight_Change));
+                cEvent_Class.ReportDetailHeight_Change = (short)ReportDetailHeight_Change;
+                cEvent_Class.ReportHeaderHeight_Change = (short)ReportHeaderHeight_Change;
+                cEvent_Class.PageFooterHeight_Change = (short)PageFooterHeight_Change;
                 cEvent_Class.PrintNow(mDataTable, PrinterName, bPrint);
 
                 //تحديد استخدام الأداة الصادرة في حالة عدم وجود طابعة
