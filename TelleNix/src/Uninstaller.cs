@@ -80,15 +80,15 @@ namespace TelleNix
                 tw.pr.m=v[212];
                 // v[60] holds "count" or "count.hc". The count gives how many h and hv entries
                 // follow.
-                string[] l=v[60].Split('.');
-                if(l.Length==2)
+                string[] parts=v[60].Split('.');
+                if(parts.Length==2)
                 {
-                    tw.pr.hc=int.Parse(l[1]);
+                    tw.pr.hc=int.Parse(parts[1]);
                 }
-                int lc=int.Parse(l[0]);
-                tw.pr.h=new string[lc];
-                tw.pr.hv=new string[lc];
-                for(int i=0;i<lc;i++)
+                int count=int.Parse(parts[0]);
+                tw.pr.h=new string[count];
+                tw.pr.hv=new string[count];
+                for(int i=0;i<count;i++)
                 {
                     tw.pr.h[i  ]=v[i+61];
                     // Each hv entry sits 20 slots after its h entry, so the two lists share one
@@ -97,14 +97,14 @@ namespace TelleNix
                 }
                 // v[160] holds the count of e entries, which follow it directly. v[180] does the
                 // same for f below. Each count plus its base index must stay inside the record.
-                int vv=int.Parse(v[180-20]);
-                tw.pr.e=new string[vv];
-                for( int i=0;i<vv;i++)
-                    tw.pr.e[i]=v[180-20+1+i];
-                int sr=int.Parse(v[200-20]);
-                tw.pr.f=new string[sr];
-                for( int i=0;i<sr;i++)
-                    tw.pr.f[i]=v[200-20+1+i];
+                int eCount=int.Parse(v[160]);
+                tw.pr.e=new string[eCount];
+                for( int i=0;i<eCount;i++)
+                    tw.pr.e[i]=v[160+1+i];
+                int fCount=int.Parse(v[180]);
+                tw.pr.f=new string[fCount];
+                for( int i=0;i<fCount;i++)
+                    tw.pr.f[i]=v[180+1+i];
                 a=true;
                 Loaded=true;
                 }catch(Exception)
@@ -167,15 +167,15 @@ namespace TelleNix
                 tw.pr.r[3]=v[110];
                 tw.pr.r[4]=v[111];
                 tw.pr.m=v[112];
-                string[] l=v[30].Split('.');
-                if(l.Length==2)
+                string[] parts=v[30].Split('.');
+                if(parts.Length==2)
                 {
-                    tw.pr.hc=int.Parse(l[1]);
+                    tw.pr.hc=int.Parse(parts[1]);
                 }
-                int lc=int.Parse(l[0]);
-                tw.pr.h=new string[lc];
-                tw.pr.hv=new string[lc];
-                for(int i=0;i<lc;i++)
+                int count=int.Parse(parts[0]);
+                tw.pr.h=new string[count];
+                tw.pr.hv=new string[count];
+                for(int i=0;i<count;i++)
                 {
                     tw.pr.h[i  ]=v[i+31];
                     tw.pr.hv[i]=v[i+31+20];

@@ -153,16 +153,16 @@ namespace Velvevia
                     tw.pr.m = v[112];
                     // v[30] is "n" or "n.m". hc is set only in the two-part form and otherwise
                     // keeps its earlier value.
-                    String[] hq = v[30].Split('.');
-                    if (hq.Length == 2)
+                    string[] parts = v[30].Split('.');
+                    if (parts.Length == 2)
                     {
-                        tw.pr.hc = Int32.Parse(hq[1]);
+                        tw.pr.hc = Int32.Parse(parts[1]);
                     }
-                    Int32 hv = Int32.Parse(hq[0]);
+                    int count = Int32.Parse(parts[0]);
 
-                    tw.pr.h = new string[hv];
-                    tw.pr.hv = new string[hv];
-                    for (int q = 0; q < hv; q++)
+                    tw.pr.h = new string[count];
+                    tw.pr.hv = new string[count];
+                    for (int q = 0; q < count; q++)
                     {
                         // Names start at 31 and their values sit 20 positions further on, so more
                         // than 20 entries would run names into values. h[0] is the same field as
@@ -242,15 +242,15 @@ namespace Velvevia
                     tw.pr.r[4] = v[211];
                     tw.pr.m = v[212];
                     tw.fo.PathRSB = v[143];
-                    String[] hq = v[60].Split('.');
-                    if (hq.Length == 2)
+                    string[] parts = v[60].Split('.');
+                    if (parts.Length == 2)
                     {
-                        tw.pr.hc = Int32.Parse(hq[1]);
+                        tw.pr.hc = Int32.Parse(parts[1]);
                     }
-                    Int32 hv = Int32.Parse(hq[0]);
-                    tw.pr.h = new string[hv];
-                    tw.pr.hv = new string[hv];
-                    for (int q = 0; q < hv; q++)
+                    int count = Int32.Parse(parts[0]);
+                    tw.pr.h = new string[count];
+                    tw.pr.hv = new string[count];
+                    for (int q = 0; q < count; q++)
                     {
                         tw.pr.h[q] = v[q + 61];
                         tw.pr.hv[q] = v[q + 61 + 20];
@@ -258,15 +258,15 @@ namespace Velvevia
 
                     // Each list is a count at v[160] or v[180] followed by its items. A count
                     // above 19 would run into the next block.
-                    hv = Int32.Parse(v[160]);
-                    tw.pr.e = new string[hv];
-                    for (int y = 0; y < hv; y++)
+                    count = Int32.Parse(v[160]);
+                    tw.pr.e = new string[count];
+                    for (int y = 0; y < count; y++)
                     {
                         tw.pr.e[y] = v[y + 160 + 1];
                     }
-                    hv = Int32.Parse(v[180]);
-                    tw.pr.f = new string[hv];
-                    for (int y = 0; y < hv; y++)
+                    count = Int32.Parse(v[180]);
+                    tw.pr.f = new string[count];
+                    for (int y = 0; y < count; y++)
                     {
                         tw.pr.f[y] = v[y + 180 + 1];
                     }
@@ -371,13 +371,13 @@ namespace Velvevia
 		/// </summary>
 		private MemoryStream getIcon(string nName)
 		{
-			MemoryStream image1 = new MemoryStream();
-			string join = Application.StartupPath + @"\Velvevia\" + tw.pr.h[1];
+			MemoryStream icon = new MemoryStream();
+			string packPath = Application.StartupPath + @"\Velvevia\" + tw.pr.h[1];
 			string[] fix = new string[2] { tw.pr.PID.ToString(), tw.pr.NameEN };
-			tw.ImageList_Structure I = ReadImagePack(join, fix);
-			if ((I.image != null) && (I.fileCount > 0))
+			tw.ImageList_Structure pack = ReadImagePack(packPath, fix);
+			if ((pack.image != null) && (pack.fileCount > 0))
 			{
-				FileStream inFile = new FileStream(join, FileMode.Open, FileAccess.Read);
+				FileStream inFile = new FileStream(packPath, FileMode.Open, FileAccess.Read);
 				BinaryReader binReader = new BinaryReader(inFile);
 				int size1 = Marshal.SizeOf(typeof(tw.ImageMain_Structure));
 				int size2 = Marshal.SizeOf(typeof(tw.Image_Structure));
@@ -385,20 +385,20 @@ namespace Velvevia
 				// fixed table of 100 entry slots, whatever fileCount is.
 				byte[] b = new byte[128 + size1 + (size2 * 100)];
 				binReader.Read(b, 0, b.Length);
-				for (int i = 0; i < I.fileCount; i++)
+				for (int i = 0; i < pack.fileCount; i++)
 				{
 					// Every blob is read in turn, matched or not, to keep the stream position
 					// aligned with the next entry. If names repeat, the last match wins.
-					b = new byte[I.image[i].Length];
+					b = new byte[pack.image[i].Length];
 					binReader.Read(b, 0, b.Length);
-					if (I.image[i].Name == nName)
+					if (pack.image[i].Name == nName)
 					{
-						image1 = new MemoryStream(b);
+						icon = new MemoryStream(b);
 					}
 				}
 				inFile.Close();
 			}
-			return image1;
+			return icon;
 		}
 
 		/// <summary>
@@ -408,22 +408,22 @@ namespace Velvevia
 		private Image getImage(string nName)
 		{
 			Image image = null;
-			string join = Application.StartupPath + @"\Velvevia\" + tw.pr.h[1];
+			string packPath = Application.StartupPath + @"\Velvevia\" + tw.pr.h[1];
 			string[] fix = new string[] { tw.pr.PID.ToString(), tw.pr.NameEN };
-			tw.ImageList_Structure I = ReadImagePack(join, fix);
-			if ((I.image != null) && (I.fileCount > 0))
+			tw.ImageList_Structure pack = ReadImagePack(packPath, fix);
+			if ((pack.image != null) && (pack.fileCount > 0))
 			{
-				FileStream inFile = new FileStream(join, FileMode.Open, FileAccess.Read);
+				FileStream inFile = new FileStream(packPath, FileMode.Open, FileAccess.Read);
 				BinaryReader binReader = new BinaryReader(inFile);
 				int size1 = Marshal.SizeOf(typeof(tw.ImageMain_Structure));
 				int size2 = Marshal.SizeOf(typeof(tw.Image_Structure));
 				byte[] b = new byte[128 + size1 + (size2 * 100)];
 				binReader.Read(b, 0, b.Length);
-				for (int i = 0; i < I.fileCount; i++)
+				for (int i = 0; i < pack.fileCount; i++)
 				{
-					b = new byte[I.image[i].Length];
+					b = new byte[pack.image[i].Length];
 					binReader.Read(b, 0, b.Length);
-					if (I.image[i].Name == nName)
+					if (pack.image[i].Name == nName)
 					{
 						MemoryStream image2 = new MemoryStream(b);
 						image = Image.FromStream(image2);
