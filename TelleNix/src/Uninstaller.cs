@@ -192,80 +192,76 @@ namespace TelleNix
             }
             return a;
         }
-        string[] ReadRecord(string MP,int x,int z,int w,int d)
+        string[] ReadRecord(string file,int x,int z,int w,int d)
         {
-            string[] c;
-            string v=ReadFile(MP,x,z,w);
+            string[] parts;
+            string raw=ReadFile(file,x,z,w);
             try{
-            string n0=v.Substring(0,3);
             // The payload starts with a three-digit hex length. For example, "00C" means the next
             // 12 characters are the body and anything after them is ignored.
-            int c2=int.Parse(n0,System.Globalization.NumberStyles.HexNumber);
-            string v2=v.Substring(3,c2);
-            c=new string[d];
+            int length=int.Parse(raw.Substring(0,3),System.Globalization.NumberStyles.HexNumber);
+            string body=raw.Substring(3,length);
+            parts=new string[d];
             // The body begins with d two-digit hex field lengths, so the first field starts at
             // offset d*2. For example, with d=3 and fields "ab", "cde", "5", the body is
             // "020301abcde5".
-            c2=(d*2);
+            int offset=d*2;
             for(int i=0;i<d;i++)
             {
-                string n02=v2.Substring(i*2,2);
-                int c3=int.Parse(n02,System.Globalization.NumberStyles.HexNumber);
-                c[i]=v2.Substring(c2,c3);
-                c2+=c3;
+                int len=int.Parse(body.Substring(i*2,2),System.Globalization.NumberStyles.HexNumber);
+                parts[i]=body.Substring(offset,len);
+                offset+=len;
             }
-            int h=0;
+            int total=0;
             for(int i=0;i<d-1;i++)
-                h+=c[i].Length;
+                total+=parts[i].Length;
             // The last field must be the decimal sum of the lengths of all the other fields. In
             // the example above, 2+3 equals "5". A mismatch, or any parse or substring failure,
             // returns null, and callers treat null as no data.
-            if(h!=int.Parse(c[d-1]))c=null;
+            if(total!=int.Parse(parts[d-1]))parts=null;
             }catch{
-            c=null;
+            parts=null;
             }
-            return c;
+            return parts;
         }
         /// <summary>
         /// Reads a fixed byte header and then c characters from a file under the startup folder.
         /// The header must equal the first tw.num[146] entries of tw.num, otherwise the result is
         /// null. A missing file or a read error returns an empty string, which ReadRecord then rejects.
         /// </summary>
-        string ReadFile(string th,int a,int b,int c)
+        string ReadFile(string path,int a,int b,int c)
         {
-            string v="";
+            string result="";
             if(Application.ProductName=="VelteNo")
-                th=Application.StartupPath+"\\Velvevia\\"+th;
+                path=Application.StartupPath+"\\Velvevia\\"+path;
             else
-                th=Application.StartupPath+"\\"+th;
-            FileInfo fi=new FileInfo(th);
-            if(fi.Exists)
-            
+                path=Application.StartupPath+"\\"+path;
+            if(File.Exists(path))
             {
                 FileStream stream=null;
                 try{
-            stream=new FileStream(th,FileMode.Open,FileAccess.Read);
+            stream=new FileStream(path,FileMode.Open,FileAccess.Read);
             BinaryReader reader=new BinaryReader(stream);
-            byte[] buf= HeaderBytes(tw.num[146],tw.num,0);
-            byte[] b1=new byte[buf.Length];
-            char[] m= new char[c];
-            reader.Read(b1,0,buf.Length);
-            reader.Read(m,0,c);
+            byte[] header= HeaderBytes(tw.num[146],tw.num,0);
+            byte[] read=new byte[header.Length];
+            char[] chars= new char[c];
+            reader.Read(read,0,header.Length);
+            reader.Read(chars,0,c);
             // Only the first a characters of the strided result are kept, so a must not exceed the
             // TL passed to Extract.
-            char[] m2=Extract(m,a,b,c);
+            char[] decoded=Extract(chars,a,b,c);
             for(int i=0;i<a;i++)
                 {
-                v+=m2[i];
+                result+=decoded[i];
             }
             reader.Close();
             stream.Close();
-            if(!Equality(b1,buf)){
+            if(!Equality(read,header)){
                     return null;}
             }catch{
             if(stream!=null)stream.Close();
             }}
-            return v;
+            return result;
         }
         /// <summary>
         /// Copies b[c+i] into a[i] for i from c up to n-1. With c=0 this is simply the first n
@@ -305,8 +301,7 @@ namespace TelleNix
         bool ReadRsf(int a)
         {
             try{
-            string TH=tw.pr.RSF;
-            tw.pr.oiu=ReadRecord(TH,tw.num[151],tw.num[136],tw.num[155],tw.num[145]);
+            tw.pr.oiu=ReadRecord(tw.pr.RSF,tw.num[151],tw.num[136],tw.num[155],tw.num[145]);
             }catch{
             }
             if(tw.pr.oiu!=null)
