@@ -924,9 +924,9 @@ namespace Velvevia
 
         public static bool isSingle()
         {
-            cVelveviaAssembly ra = new cVelveviaAssembly();
+            cVelveviaAssembly assembly = new cVelveviaAssembly();
 
-            tw.m = new Mutex(true, ra.myAssemblyProductName, out bool createdNew);
+            tw.m = new Mutex(true, assembly.myAssemblyProductName, out bool createdNew);
             return createdNew;
         }
 

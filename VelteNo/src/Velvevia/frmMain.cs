@@ -544,15 +544,15 @@ namespace Velvevia
         /// Runs a WMI query and returns the named property of the last object returned. It returns
         /// an empty string when nothing matches or when the query fails after showing a message.
         /// </summary>
-        private string InsertInfo(string _key, string query)
+        private string QueryWmi(string query, string property)
         {
             string result = "";
-            ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher(_key);
+            ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher(query);
             try
             {
                 foreach (ManagementObject item in managementObjectSearcher.Get())
                 {
-                    result = item[query].ToString();
+                    result = item[property].ToString();
                 }
             }
             catch (Exception ex)
