@@ -50,6 +50,11 @@ public class SetupWizardTests : IDisposable
                 Directory.Delete(folder, true);
             }
         }
+        // The wizard's own temp folder, which a form that the test leaves open does not clean.
+        foreach (string folder in Directory.GetDirectories(Path.GetTempPath(), "SampleSoftSetup~*"))
+        {
+            Directory.Delete(folder, true);
+        }
         File.Delete(Desktop);
         File.Delete(openLog);
         Registry.CurrentUser.DeleteSubKeyTree(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\SampleSoft SampleApp", false);
