@@ -120,22 +120,22 @@ namespace Velvevia
 
         IWshRuntimeLibrary.WshShellClass WshShell;
         /// <summary>
-        /// Creates _path + ".lnk" pointing at target and takes its icon from the target file. On
+        /// Creates path + ".lnk" pointing at target and takes its icon from the target file. On
         /// failure the message is shown and false is returned.
         /// </summary>
-        public bool CreateShortcut(string _path, string target)
+        public bool CreateShortcut(string path, string target)
         {
             try
             {
                 WshShell = new IWshRuntimeLibrary.WshShellClass();
 
-                string shortcutAddress = _path + @".lnk";
-                IWshRuntimeLibrary.IWshShortcut Shortcut = (IWshRuntimeLibrary.IWshShortcut)WshShell.CreateShortcut(shortcutAddress);
-                Shortcut.TargetPath = target;
-                Shortcut.Description = tw.pr.Description;
-                Shortcut.WorkingDirectory = SetupPathApp;
-                Shortcut.IconLocation = target;
-                Shortcut.Save();
+                string shortcutAddress = path + @".lnk";
+                IWshRuntimeLibrary.IWshShortcut shortcut = (IWshRuntimeLibrary.IWshShortcut)WshShell.CreateShortcut(shortcutAddress);
+                shortcut.TargetPath = target;
+                shortcut.Description = tw.pr.Description;
+                shortcut.WorkingDirectory = SetupPathApp;
+                shortcut.IconLocation = target;
+                shortcut.Save();
 
                 return true;
             }
