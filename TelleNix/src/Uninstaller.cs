@@ -25,8 +25,8 @@ namespace TelleNix
         }
         /// <summary>
         /// Fills tw.pr from the record layout that sets LK. The record must have exactly
-        /// tw.num[144] fields. Any parse or index failure returns false with Loaded false, but fields
-        /// assigned before the failure stay in tw.pr.
+        /// tw.num[144] fields. Any parse or index failure returns false with Loaded false, but
+        /// fields assigned before the failure stay in tw.pr.
         /// </summary>
         bool ReadLongLayout(string[] v,bool sm)
         {
@@ -227,7 +227,8 @@ namespace TelleNix
         /// <summary>
         /// Reads a fixed byte header and then c characters from a file under the startup folder.
         /// The header must equal the first tw.num[146] entries of tw.num, otherwise the result is
-        /// null. A missing file or a read error returns an empty string, which ReadRecord then rejects.
+        /// null. A missing file or a read error returns an empty string, which ReadRecord then
+        /// rejects.
         /// </summary>
         string ReadFile(string path,int a,int b,int c)
         {
@@ -321,10 +322,10 @@ namespace TelleNix
             }
         }
         /// <summary>
-        /// The file holds the same byte header as ReadFile, then one ImageMain_Structure, then fileCount
-        /// Image_Structure entries. A null image array is the only failure signal. It is returned
-        /// when reading fails or when the name is not "RPL", the version is not 1, or the product
-        /// ID and English name differ from fix.
+        /// The file holds the same byte header as ReadFile, then one ImageMain_Structure, then
+        /// fileCount Image_Structure entries. A null image array is the only failure signal. It is
+        /// returned when reading fails or when the name is not "RPL", the version is not 1, or the
+        /// product ID and English name differ from fix.
         /// </summary>
         tw.ImageList_Structure ReadImagePack(string MyPath,string[] fix)
         {
@@ -475,8 +476,8 @@ namespace TelleNix
             return icon;
         }
 		/// <summary>
-		/// longLayout selects which record layout is loaded. Loaded ends up as the result of ReadRsf, not of the
-		/// record load.
+		/// longLayout selects which record layout is loaded. Loaded ends up as the result of
+		/// ReadRsf, not of the record load.
 		/// </summary>
 		public Uninstaller(int a,bool longLayout)
 		{

@@ -102,8 +102,8 @@ public static class PackagingTool
     }
 
     /// <summary>
-    /// Image pack as cCS.ReadImagePack and getImage read it: header bytes, ImageMain_Structure, a table
-    /// of 100 Image_Structure slots, then the images back to back. Blank placeholder images.
+    /// Image pack as cCS.ReadImagePack and getImage read it: header bytes, ImageMain_Structure, a
+    /// table of 100 Image_Structure slots, then the images back to back. Blank placeholder images.
     /// </summary>
     public static void WriteImagePack(string path, int productId, string productName)
     {

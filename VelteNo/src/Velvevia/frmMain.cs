@@ -215,8 +215,8 @@ namespace Velvevia
             }
             ApplyLanguage();
             ApplyPageTexts();
-            // SetDefaultFolder(all) fills SetupPathApp with the default for the chosen scope, and that default
-            // is shown in the folder box.
+            // SetDefaultFolder(all) fills SetupPathApp with the default for the chosen scope, and
+            // that default is shown in the folder box.
             installer.SetDefaultFolder(all);
             txtBrowse.Text = installer.SetupPathApp;
         }
@@ -495,8 +495,8 @@ namespace Velvevia
             tw.pr.CNa = CustomerName;
             bool result = true;
             string[] status = new string[9] { "1:X", "2:X", "3:X", "4:X", "5:X", "6:X", "7:X", "8:X", "9:X" };
-            // Each stage runs only if the one before it succeeded, so a failed RegisterUninstall leaves slots 6
-            // to 8 at X.
+            // Each stage runs only if the one before it succeeded, so a failed RegisterUninstall
+            // leaves slots 6 to 8 at X.
             if (!installer.RegisterUninstall(all))
             {
                 result = false;
